@@ -1,0 +1,28 @@
+using UnityEngine;
+public class PuntajeOPERAMATMULTI : MonoBehaviour
+{
+    /// <summary>
+    /// Static, so the score is shared by all instances and kept after a scene reload.
+    /// </summary>
+    public static int puntuacion = 0;
+    public TextMesh marcador;
+    // Use this for initialization
+    void Start()
+    {
+        ActualizarMarcador();
+        //Suscribimos al evento
+        NotificationCenter.DefaultCenter().AddObserver(this, "IncrementarPuntos");
+    }
+    void IncrementarPuntos(Notification notificacion)
+    {
+        int puntosRecibidos = (int)notificacion.data;
+        // A posted value of 1 adds 2 points.
+        puntuacion += puntosRecibidos + 1;
+        ActualizarMarcador();
+    }
+    void ActualizarMarcador()
+    {
+
+        marcador.text = puntuacion.ToString();
+    }
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+/// <summary>
+/// Clicking spawns a copy of cuadro in front of this box, one per press.
+/// </summary>
+public class crearboxTJ : MonoBehaviour {
+	public GameObject cuadro; 
+	
+	private Vector3 poscuadro;
+	private Vector3 posinicial1;
+	public Transform boxblanco;
+	
+	private MoverResultadoTetris cuadroScript;
+	private bool crear = true; 
+	
+	void Start () {
+		posinicial1 = new Vector3 (transform.position.x, transform.position.y, transform.position.z); 
+	}
+	
+	void Update () {
+		
+	}
+	
+	void OnMouseDown(){
+		// Blocks further spawns until the mouse is released.
+		if (crear) {
+			crear = false; 
+			// Six units closer on z places the copy in front of the box.
+			Vector3 posicioncuadro = new Vector3 (transform.position.x, transform.position.y, transform.position.z - 6);
+			Instantiate(cuadro, posicioncuadro, transform.rotation);
+			// These lines act on the cuadro reference, not on the instance returned by
+			// Instantiate.
+			cuadro.transform.position = posinicial1; 
+			cuadroScript = cuadro.GetComponent<MoverResultadoTetris>();
+			cuadroScript.habilitadorMouse = true; 
+			cuadroScript.collider2D.enabled = false; 
+		}
+	}
+	void OnMouseUp(){
+		crear = true; 
+		// Lets every MoverResultadoTetris turn its collider back on.
+		NotificationCenter.DefaultCenter().PostNotification(this, "activarColisionadorCuadro");  
+	}
+}
