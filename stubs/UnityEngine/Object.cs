@@ -1,0 +1,256 @@
+// Stand-in for UnityEngine.Object, GameObject and Component: Unity's null semantics, Destroy, Instantiate, lookups.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public class Object
+	{
+		internal bool destruido;
+		string nombre;
+		public virtual string name { get { return nombre; } set { nombre = value; } }
+		public HideFlags hideFlags { get; set; }
+
+		public static bool operator ==(Object a, Object b)
+		{
+			bool an = ReferenceEquals(a, null) || a.destruido, bn = ReferenceEquals(b, null) || b.destruido;
+			if (an || bn) return an && bn;
+			return ReferenceEquals(a, b);
+		}
+		public static bool operator !=(Object a, Object b) { return !(a == b); }
+		public static implicit operator bool(Object o) { return o != null; }
+		public override bool Equals(object o) { return o is Object ? this == (Object)o : o == null && destruido; }
+		public override int GetHashCode() { return base.GetHashCode(); }
+		public override string ToString() { return name + " (" + GetType().Name + ")"; }
+		public int GetInstanceID() { return base.GetHashCode(); }
+
+		public static void Destroy(Object o) { Destroy(o, 0); }
+		public static void Destroy(Object o, float t) { if (!ReferenceEquals(o, null)) Engine.ProgramarDestruccion(o, t); }
+		public static void DestroyObject(Object o) { Destroy(o, 0); }
+		public static void DestroyObject(Object o, float t) { Destroy(o, t); }
+		public static void DestroyImmediate(Object o) { if (!ReferenceEquals(o, null)) Engine.Destruir(o); }
+		public static void DontDestroyOnLoad(Object o)
+		{
+			GameObject go = o is Component ? ((Component)o).gameObject : o as GameObject;
+			if (go != null) go.transform.root.gameObject.persistente = true;
+		}
+
+		public static Object Instantiate(Object original) { return Engine.Clonar(original, null, null); }
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clonar(original, position, rotation); }
+		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clonar(original, null, null); }
+
+		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
+		public static Object FindObjectOfType(Type t) { return FindObjectsOfType(t).FirstOrDefault(); }
+		public static T[] FindObjectsOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).Cast<T>().ToArray(); }
+		public static Object[] FindObjectsOfType(Type t)
+		{
+			var r = new List<Object>();
+			foreach (var go in Engine.Activos())
+			{
+				if (t.IsInstanceOfType(go)) r.Add(go);
+				foreach (var c in go.componentes) if (t.IsInstanceOfType(c) && !c.destruido) r.Add(c);
+			}
+			return r.ToArray();
+		}
+	}
+
+	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 4, HideAndDontSave = 13 }
+
+	public class GameObject : Object
+	{
+		internal readonly List<Component> componentes = new List<Component>();
+		internal bool activo = true, prefab, persistente;
+		internal int orden;
+		public string tag = "Untagged";
+		public int layer;
+
+		public GameObject() : this("New Game Object") { }
+		public GameObject(string name)
+		{
+			this.name = name;
+			componentes.Add(new Transform { gameObject = this });
+			Engine.Registrar(this);
+		}
+		public GameObject(string name, params Type[] tipos) : this(name) { foreach (var t in tipos) AddComponent(t); }
+
+		public Transform transform { get { return (Transform)componentes[0]; } }
+		public GameObject gameObject { get { return this; } }
+		public bool activeSelf { get { return activo; } }
+		public bool activeInHierarchy
+		{
+			get
+			{
+				if (!activo || destruido) return false;
+				Transform p = transform.parent;
+				return p == null ? !prefab : p.gameObject.activeInHierarchy;
+			}
+		}
+		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
+		public bool CompareTag(string t) { return tag == t; }
+
+		public void SetActive(bool valor)
+		{
+			if (activo == valor) return;
+			var antes = Engine.Subarbol(this).Where(g => g.activeInHierarchy).ToList();
+			activo = valor;
+			if (valor) Engine.Activar(this);
+			else foreach (var g in antes) Engine.Desactivado(g);
+		}
+		public void SetActiveRecursively(bool valor)
+		{
+			foreach (var g in Engine.Subarbol(this).Reverse()) if (g != this) g.activo = valor;
+			activo = !valor;
+			SetActive(valor);
+		}
+
+		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+		public Component AddComponent(Type t)
+		{
+			var c = (Component)Activator.CreateInstance(t);
+			c.gameObject = this;
+			componentes.Add(c);
+			foreach (RequireComponent req in t.GetCustomAttributes(typeof(RequireComponent), true))
+				foreach (var r in new[] { req.m_Type0, req.m_Type1 })
+					if (r != null && GetComponent(r) == null) AddComponent(r);
+			if (activeInHierarchy && !Engine.construyendo) Engine.Despertar(c);
+			return c;
+		}
+		public T GetComponent<T>() { foreach (var c in componentes) if (c is T && !c.destruido) return (T)(object)c; return default(T); }
+		public Component GetComponent(Type t) { return componentes.FirstOrDefault(c => t.IsInstanceOfType(c) && !c.destruido); }
+		public Component GetComponent(string tipo) { return componentes.FirstOrDefault(c => c.GetType().Name == tipo && !c.destruido); }
+		public T[] GetComponents<T>() { return componentes.Where(c => c is T && !c.destruido).Cast<T>().ToArray(); }
+		public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
+		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
+		public T[] GetComponentsInChildren<T>(bool inactivos)
+		{
+			return Engine.Subarbol(this).Where(g => inactivos || g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToArray();
+		}
+		public T GetComponentInParent<T>()
+		{
+			for (Transform t = transform; t != null; t = t.parent) { var c = t.gameObject.GetComponent<T>(); if (c != null) return c; }
+			return default(T);
+		}
+
+		public void SendMessage(string metodo) { SendMessage(metodo, null, SendMessageOptions.RequireReceiver); }
+		public void SendMessage(string metodo, object valor) { SendMessage(metodo, valor, SendMessageOptions.RequireReceiver); }
+		public void SendMessage(string metodo, SendMessageOptions o) { SendMessage(metodo, null, o); }
+		public void SendMessage(string metodo, object valor, SendMessageOptions o)
+		{
+			if (!activeInHierarchy) return;
+			bool recibido = false;
+			foreach (var c in componentes.OfType<MonoBehaviour>().ToList())
+				recibido |= Engine.Mensaje(c, metodo, valor, true);
+			if (!recibido && o == SendMessageOptions.RequireReceiver)
+				Engine.Log("error SendMessage " + metodo + " has no receiver on " + name);
+		}
+		public void BroadcastMessage(string metodo) { BroadcastMessage(metodo, null, SendMessageOptions.RequireReceiver); }
+		public void BroadcastMessage(string metodo, object valor) { BroadcastMessage(metodo, valor, SendMessageOptions.RequireReceiver); }
+		public void BroadcastMessage(string metodo, object valor, SendMessageOptions o)
+		{
+			foreach (var g in Engine.Subarbol(this).Where(g => g.activeInHierarchy).ToList())
+				g.SendMessage(metodo, valor, SendMessageOptions.DontRequireReceiver);
+		}
+
+		public static GameObject Find(string nombre)
+		{
+			if (nombre.Contains("/"))
+			{
+				string[] partes = nombre.Trim('/').Split('/');
+				foreach (var r in Engine.Activos().Where(g => g.transform.parent == null && g.name == partes[0]))
+				{
+					Transform t = r.transform.Find(string.Join("/", partes.Skip(1)));
+					if (partes.Length == 1) return r;
+					if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+				}
+				return null;
+			}
+			return Engine.Activos().FirstOrDefault(g => g.name == nombre);
+		}
+		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
+		public static GameObject FindGameObjectWithTag(string tag) { return Engine.Activos().FirstOrDefault(g => g.tag == tag); }
+		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.Activos().Where(g => g.tag == tag).ToArray(); }
+
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
+		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+		public Collider collider { get { return GetComponent<Collider>(); } }
+		public Collider2D collider2D { get { return GetComponent<Collider2D>(); } }
+		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
+		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
+		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
+		public GUIText guiText { get { return GetComponent<GUIText>(); } }
+		public Camera camera { get { return GetComponent<Camera>(); } }
+		public Animation animation { get { return GetComponent<Animation>(); } }
+	}
+
+	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+
+	public class Component : Object
+	{
+		internal GameObject go;
+		public GameObject gameObject { get { return go; } internal set { go = value; } }
+		public Transform transform { get { return go.transform; } }
+		public override string name { get { return go.name; } set { go.name = value; } }
+		public string tag { get { return go.tag; } set { go.tag = value; } }
+		public bool CompareTag(string t) { return go.tag == t; }
+
+		public T GetComponent<T>() { return go.GetComponent<T>(); }
+		public Component GetComponent(Type t) { return go.GetComponent(t); }
+		public Component GetComponent(string t) { return go.GetComponent(t); }
+		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
+		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
+		public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
+		public T[] GetComponentsInChildren<T>(bool inactivos) { return go.GetComponentsInChildren<T>(inactivos); }
+		public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
+		public void SendMessage(string m) { go.SendMessage(m); }
+		public void SendMessage(string m, object v) { go.SendMessage(m, v); }
+		public void SendMessage(string m, object v, SendMessageOptions o) { go.SendMessage(m, v, o); }
+		public void BroadcastMessage(string m) { go.BroadcastMessage(m); }
+		public void BroadcastMessage(string m, object v) { go.BroadcastMessage(m, v); }
+
+		public Renderer renderer { get { return go.renderer; } }
+		public AudioSource audio { get { return go.audio; } }
+		public Collider collider { get { return go.collider; } }
+		public Collider2D collider2D { get { return go.collider2D; } }
+		public Rigidbody rigidbody { get { return go.rigidbody; } }
+		public Rigidbody2D rigidbody2D { get { return go.rigidbody2D; } }
+		public GUITexture guiTexture { get { return go.guiTexture; } }
+		public GUIText guiText { get { return go.guiText; } }
+		public Camera camera { get { return go.camera; } }
+		public Animation animation { get { return go.animation; } }
+	}
+
+	public class Behaviour : Component
+	{
+		bool habilitado = true;
+		public bool enabled
+		{
+			get { return habilitado; }
+			set
+			{
+				if (habilitado == value) return;
+				habilitado = value;
+				var mb = this as MonoBehaviour;
+				if (mb != null && mb.despierto && go.activeInHierarchy)
+					Engine.Mensaje(mb, value ? "OnEnable" : "OnDisable", null, false);
+			}
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+	public class RequireComponent : Attribute
+	{
+		public Type m_Type0, m_Type1;
+		public RequireComponent(Type t) { m_Type0 = t; }
+		public RequireComponent(Type t, Type t2) { m_Type0 = t; m_Type1 = t2; }
+	}
+	public class ExecuteInEditMode : Attribute { }
+	public class HideInInspector : Attribute { }
+	public class SerializeField : Attribute { }
+	public class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
+	public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
+	public class TooltipAttribute : Attribute { public TooltipAttribute(string t) { } }
+	public class HeaderAttribute : Attribute { public HeaderAttribute(string t) { } }
+}

@@ -1,0 +1,185 @@
+// Stand-in for Unity's physics: colliders by their world bounds, rigidbodies that integrate velocity and gravity, and the overlap pass that raises OnTrigger*/OnCollision*.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode2D { Force, Impulse }
+	public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotation = 112, FreezeAll = 126 }
+
+	public abstract class Collider : Behaviour
+	{
+		public bool isTrigger;
+		public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
+		public abstract Bounds bounds { get; }
+	}
+	public class BoxCollider : Collider
+	{
+		public Vector3 size = Vector3.one, center;
+		public override Bounds bounds { get { return new Bounds(transform.TransformPoint(center), Abs(Vector3.Scale(size, transform.lossyScale))); } }
+		internal static Vector3 Abs(Vector3 v) { return new Vector3(Mathf.Abs(v.x), Mathf.Abs(v.y), Mathf.Abs(v.z)); }
+	}
+	public class SphereCollider : Collider
+	{
+		public float radius = 0.5f;
+		public Vector3 center;
+		public override Bounds bounds
+		{
+			get { Vector3 s = transform.lossyScale; float r = radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Max(Mathf.Abs(s.y), Mathf.Abs(s.z))); return new Bounds(transform.TransformPoint(center), Vector3.one * 2 * r); }
+		}
+	}
+	public class MeshCollider : BoxCollider { }
+	public class CapsuleCollider : BoxCollider { }
+
+	public abstract class Collider2D : Behaviour
+	{
+		public bool isTrigger;
+		public Vector2 offset;
+		public Vector2 center { get { return offset; } set { offset = value; } }
+		public Rigidbody2D attachedRigidbody { get { return GetComponentInParent<Rigidbody2D>(); } }
+		public abstract Bounds bounds { get; }
+		public bool OverlapPoint(Vector2 p) { return bounds.Contains(p); }
+	}
+	public class BoxCollider2D : Collider2D
+	{
+		public Vector2 size = Vector2.one;
+		public override Bounds bounds { get { return new Bounds(transform.TransformPoint(offset), BoxCollider.Abs(Vector3.Scale(size, transform.lossyScale))); } }
+	}
+	public class CircleCollider2D : Collider2D
+	{
+		public float radius = 0.5f;
+		public override Bounds bounds
+		{
+			get { Vector3 s = transform.lossyScale; float r = radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Abs(s.y)); return new Bounds(transform.TransformPoint(offset), new Vector3(2 * r, 2 * r, 0)); }
+		}
+	}
+	/// <summary>Taken by its bounds (the box of its points).</summary>
+	public class PolygonCollider2D : Collider2D
+	{
+		public Vector2[] points = { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, 0.5f) };
+		public override Bounds bounds
+		{
+			get
+			{
+				var w = points.Select(p => transform.TransformPoint(p + offset)).ToList();
+				Vector3 min = new Vector3(w.Min(p => p.x), w.Min(p => p.y), transform.position.z), max = new Vector3(w.Max(p => p.x), w.Max(p => p.y), transform.position.z);
+				return new Bounds((min + max) / 2, max - min);
+			}
+		}
+	}
+	public class EdgeCollider2D : PolygonCollider2D { }
+
+	public class Rigidbody : Component
+	{
+		public Vector3 velocity, angularVelocity;
+		public bool isKinematic, useGravity = true, freezeRotation, detectCollisions = true;
+		public float mass = 1, drag, angularDrag;
+		public RigidbodyConstraints constraints;
+		public void AddForce(Vector3 f) { AddForce(f, ForceMode.Force); }
+		public void AddForce(Vector3 f, ForceMode m) { velocity += m == ForceMode.Impulse ? f / mass : m == ForceMode.VelocityChange ? f : f / mass * Time.fixedDeltaTime; }
+		public void MovePosition(Vector3 p) { transform.position = p; }
+		public void Sleep() { velocity = Vector3.zero; }
+		public void WakeUp() { }
+	}
+	public class Rigidbody2D : Component
+	{
+		public Vector2 velocity;
+		public float angularVelocity, gravityScale = 1, mass = 1, drag, angularDrag;
+		public bool isKinematic, fixedAngle, simulated = true;
+		public void AddForce(Vector2 f) { AddForce(f, ForceMode2D.Force); }
+		public void AddForce(Vector2 f, ForceMode2D m) { velocity += m == ForceMode2D.Impulse ? f / mass : f / mass * Time.fixedDeltaTime; }
+		public void MovePosition(Vector2 p) { transform.position = new Vector3(p.x, p.y, transform.position.z); }
+		public void Sleep() { velocity = Vector2.zero; }
+		public void WakeUp() { }
+		public bool IsSleeping() { return false; }
+	}
+
+	public class ContactPoint2D { public Vector2 point, normal; public Collider2D collider, otherCollider; }
+	public class ContactPoint { public Vector3 point, normal; }
+	public class Collision2D
+	{
+		public Collider2D collider;
+		public Rigidbody2D rigidbody;
+		public GameObject gameObject { get { return collider.gameObject; } }
+		public Transform transform { get { return collider.transform; } }
+		public ContactPoint2D[] contacts = new ContactPoint2D[0];
+		public Vector2 relativeVelocity;
+	}
+	public class Collision
+	{
+		public Collider collider;
+		public Rigidbody rigidbody;
+		public GameObject gameObject { get { return collider.gameObject; } }
+		public Transform transform { get { return collider.transform; } }
+		public ContactPoint[] contacts = new ContactPoint[0];
+		public Vector3 relativeVelocity;
+	}
+
+	internal static class Fisica
+	{
+		static HashSet<KeyValuePair<Behaviour, Behaviour>> contactos = new HashSet<KeyValuePair<Behaviour, Behaviour>>();
+
+		internal static void Paso(float dt)
+		{
+			var activos = Engine.Activos();
+			foreach (var r in activos.SelectMany(g => g.GetComponents<Rigidbody2D>()))
+				if (!r.isKinematic && r.simulated)
+				{
+					r.velocity += new Vector2(0, -9.81f * r.gravityScale * dt);
+					if (r.drag > 0) r.velocity *= Mathf.Clamp01(1 - r.drag * dt);
+					r.transform.position += (Vector3)(r.velocity * dt);
+					if (!r.fixedAngle && r.angularVelocity != 0) r.transform.Rotate(0, 0, r.angularVelocity * dt);
+				}
+			foreach (var r in activos.SelectMany(g => g.GetComponents<Rigidbody>()))
+				if (!r.isKinematic)
+				{
+					if (r.useGravity) r.velocity += new Vector3(0, -9.81f * dt, 0);
+					r.transform.position += r.velocity * dt;
+				}
+			var c2 = activos.SelectMany(g => g.GetComponents<Collider2D>()).Where(c => c.enabled).ToList();
+			var c3 = activos.SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled).ToList();
+			var ahora = new HashSet<KeyValuePair<Behaviour, Behaviour>>();
+			Pares(c2, c => c.bounds, c => c.attachedRigidbody != null, c => c.isTrigger, ahora);
+			Pares(c3, c => c.bounds, c => c.attachedRigidbody != null, c => c.isTrigger, ahora);
+			foreach (var p in ahora) Avisar(p.Key, p.Value, contactos.Contains(p) ? "Stay" : "Enter");
+			foreach (var p in contactos)
+				if (!ahora.Contains(p) && !p.Key.destruido && !p.Value.destruido && p.Key.enabled && p.Value.enabled
+					&& p.Key.gameObject.activeInHierarchy && p.Value.gameObject.activeInHierarchy)
+					Avisar(p.Key, p.Value, "Exit");
+			contactos = ahora;
+		}
+
+		static void Pares<T>(List<T> cs, System.Func<T, Bounds> caja, System.Func<T, bool> conCuerpo, System.Func<T, bool> gatillo, HashSet<KeyValuePair<Behaviour, Behaviour>> ahora) where T : Behaviour
+		{
+			var cajas = cs.Select(caja).ToList();
+			for (int i = 0; i < cs.Count; i++)
+				for (int j = i + 1; j < cs.Count; j++)
+				{
+					if (cs[i].gameObject == cs[j].gameObject) continue;
+					if (!conCuerpo(cs[i]) && !conCuerpo(cs[j])) continue;
+					if (cajas[i].Intersects(cajas[j])) ahora.Add(new KeyValuePair<Behaviour, Behaviour>(cs[i], cs[j]));
+				}
+		}
+
+		static void Avisar(Behaviour a, Behaviour b, string fase)
+		{
+			if (a.destruido || b.destruido) return;
+			bool dosD = a is Collider2D;
+			bool gatillo = dosD ? ((Collider2D)a).isTrigger || ((Collider2D)b).isTrigger : ((Collider)a).isTrigger || ((Collider)b).isTrigger;
+			string nombre = "On" + (gatillo ? "Trigger" : "Collision") + fase + (dosD ? "2D" : "");
+			A(a, b, nombre, gatillo, dosD);
+			A(b, a, nombre, gatillo, dosD);
+		}
+
+		static void A(Behaviour yo, Behaviour otro, string nombre, bool gatillo, bool dosD)
+		{
+			if (yo.destruido || otro.destruido || !yo.gameObject.activeInHierarchy) return;
+			object dato = gatillo ? (object)otro
+				: dosD ? (object)new Collision2D { collider = (Collider2D)otro, rigidbody = ((Collider2D)otro).attachedRigidbody }
+				: new Collision { collider = (Collider)otro, rigidbody = ((Collider)otro).attachedRigidbody };
+			foreach (var s in yo.gameObject.componentes.OfType<MonoBehaviour>().ToList())
+				Engine.Mensaje(s, nombre, dato, true);
+		}
+	}
+}
