@@ -412,8 +412,8 @@ namespace UnityEngine
 		{
 			if (c is GUITexture) return ((GUITexture)c).texture != null ? "texture=" + ((GUITexture)c).texture.name : null;
 			if (c is SpriteRenderer) return ((SpriteRenderer)c).sprite != null && ((SpriteRenderer)c).enabled ? "sprite=" + ((SpriteRenderer)c).sprite.name : null;
-			var prop = c.GetType().GetProperty("text");
-			if (prop != null && prop.PropertyType == typeof(string)) return "text=\"" + prop.GetValue(c) + "\"";
+			var campo = c.GetType().GetField("text");
+			if (campo != null && campo.FieldType == typeof(string)) return "text=\"" + campo.GetValue(c) + "\"";
 			return null;
 		};
 	}

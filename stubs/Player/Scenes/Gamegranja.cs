@@ -1,0 +1,24 @@
+// Stand-in for the Gamegranja scene file: the farm's level banner (its 12 panels as children) and the two score texts.
+using UnityEngine;
+
+namespace Player
+{
+	public static partial class Escenas
+	{
+		[Escena("Gamegranja")]
+		static void Gamegranja()
+		{
+			Camara();
+			var banner = Script<AnimacionNivelGranja>("AnimacionNivelGranja");
+			banner.Niveles = new GameObject[12];
+			for (int i = 0; i < 12; i++)
+			{
+				banner.Niveles[i] = Objeto(i == 10 ? "InicioNivel" : i == 11 ? "JuegoTerminado" : "Nivel" + (i + 1), 0, 0, banner.gameObject);
+				banner.Niveles[i].SetActive(false);
+			}
+			var puntos = Script<ControlPuntuacion>("ControlPuntuacion");
+			puntos.marcador = Objeto("Marcador", -6, 4).AddComponent<TextMesh>();
+			puntos.marcador2 = Objeto("Marcador2", 6, 4).AddComponent<TextMesh>();
+		}
+	}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+using Xunit;
+
+public class GranjaTests
+{
+	[Fact]
+	public void J23_el_banner_muestra_el_nivel_y_se_oculta_a_los_4_s_y_los_puntos_siguen_IncrementarPuntos()
+	{
+		CtrlGeneralGranja.activarnivel = 2;
+		ControlPuntuacion.puntuacion = 0;
+		Juego.Abrir("Gamegranja");
+		Juego.Jugar("frames 2");
+		Assert.Contains("  Nivel3\n", Juego.Estado());
+		Assert.Contains("  InicioNivel\n", Juego.Estado());
+		Juego.Jugar("wait 4");
+		Assert.DoesNotContain("Nivel3", Juego.Estado());
+		Assert.DoesNotContain("InicioNivel", Juego.Estado());
+
+		NotificationCenter.DefaultCenter().PostNotification(Juego.Uno<ControlPuntuacion>(), "IncrementarPuntos", 10);
+		Assert.Contains("Marcador text=\"10\"", Juego.Estado());
+		Assert.Contains("Marcador2 text=\"10\"", Juego.Estado());
+		CtrlGeneralGranja.activarnivel = 0;
+	}
+
+	[Fact]
+	public void NotificationCenter_llega_al_metodo_privado_y_salta_el_observador_destruido()
+	{
+		ControlPuntuacion.puntuacion = 0;
+		Juego.Abrir("Gamegranja");
+		Juego.Jugar("frames 1");
+		var primero = Juego.Uno<ControlPuntuacion>();
+		Object.Destroy(primero.gameObject);
+		Juego.Jugar("frames 1");
+		Juego.Abrir("Gamegranja");
+		Juego.Jugar("frames 1");
+		NotificationCenter.DefaultCenter().PostNotification(Juego.Uno<ControlPuntuacion>(), "IncrementarPuntos", 5);
+		Assert.Equal(5, ControlPuntuacion.puntuacion);
+		Assert.DoesNotContain(Engine.Registro, l => l.StartsWith("error"));
+	}
+}
