@@ -78,10 +78,11 @@ namespace Player
 			Input.Raton(x, y, false); Cuadros(1);
 		}
 
-		/// <summary>The screen point (y up) of a named active object, or of an IMGUI button drawn with the style of that name.</summary>
+		/// <summary>The screen point (y up) of a named active object, or of an IMGUI control drawn with the style of that name
+		/// (NAME@2 for the second one), as shown after one more frame.</summary>
 		public static Vector2 Punto(string nombre)
 		{
-			if (GameObject.Find(nombre) == null && !GUI.botones.Any(b => b.Key == nombre)) Cuadros(1);
+			Cuadros(1);
 			var g = GameObject.Find(nombre);
 			if (g != null)
 			{

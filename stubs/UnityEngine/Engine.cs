@@ -404,6 +404,7 @@ namespace UnityEngine
 				s.AppendLine("  " + g.name + (textos.Count > 0 ? " " + string.Join(" ", textos) : ""));
 			}
 			foreach (var l in GUI.dibujado) s.AppendLine("  gui " + l);
+			foreach (var b in GUI.botones) s.AppendLine("  gui control " + b.Key);
 			return s.ToString();
 		}
 

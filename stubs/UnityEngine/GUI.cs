@@ -1,5 +1,6 @@
 // Stand-in for Unity's immediate-mode GUI: OnGUI passes, buttons on release, text fields with focus, drawn labels recorded for `state`.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -131,7 +132,9 @@ namespace UnityEngine
 		static void Anotar(string que) { if (Pintando) dibujado.Add(que); }
 		static void Boton(Rect r, GUIStyle s)
 		{
-			if (Pintando && s != null && !string.IsNullOrEmpty(s.name)) botones.Add(new KeyValuePair<string, Rect>(s.name, new Rect(r.x + origen.x, r.y + origen.y, r.width, r.height)));
+			if (!Pintando || s == null || string.IsNullOrEmpty(s.name)) return;
+			int n = botones.Count(b => b.Key == s.name || b.Key.StartsWith(s.name + "@"));
+			botones.Add(new KeyValuePair<string, Rect>(n == 0 ? s.name : s.name + "@" + (n + 1), new Rect(r.x + origen.x, r.y + origen.y, r.width, r.height)));
 		}
 		static string Nombre(Texture t) { return t == null ? "none" : t.name; }
 
@@ -166,8 +169,9 @@ namespace UnityEngine
 		public static void DrawTexture(Rect r, Texture t, ScaleMode m) { Anotar("texture " + Nombre(t)); }
 		public static void DrawTexture(Rect r, Texture t, ScaleMode m, bool alfa) { Anotar("texture " + Nombre(t)); }
 
-		static string Campo(Rect r, string texto, int max)
+		static string Campo(Rect r, string texto, int max, GUIStyle s = null)
 		{
+			Boton(r, s);
 			int id = campo++;
 			texto = texto ?? "";
 			if (!enabled) return texto;
@@ -183,12 +187,12 @@ namespace UnityEngine
 		}
 		public static string TextField(Rect r, string texto) { return Campo(r, texto, -1); }
 		public static string TextField(Rect r, string texto, int max) { return Campo(r, texto, max); }
-		public static string TextField(Rect r, string texto, GUIStyle s) { return Campo(r, texto, -1); }
-		public static string TextField(Rect r, string texto, int max, GUIStyle s) { return Campo(r, texto, max); }
+		public static string TextField(Rect r, string texto, GUIStyle s) { return Campo(r, texto, -1, s); }
+		public static string TextField(Rect r, string texto, int max, GUIStyle s) { return Campo(r, texto, max, s); }
 		public static string PasswordField(Rect r, string texto, char mascara) { return Campo(r, texto, -1); }
 		public static string PasswordField(Rect r, string texto, char mascara, int max) { return Campo(r, texto, max); }
-		public static string PasswordField(Rect r, string texto, char mascara, GUIStyle s) { return Campo(r, texto, -1); }
-		public static string PasswordField(Rect r, string texto, char mascara, int max, GUIStyle s) { return Campo(r, texto, max); }
+		public static string PasswordField(Rect r, string texto, char mascara, GUIStyle s) { return Campo(r, texto, -1, s); }
+		public static string PasswordField(Rect r, string texto, char mascara, int max, GUIStyle s) { return Campo(r, texto, max, s); }
 
 		public static Vector2 BeginScrollView(Rect posicion, Vector2 scroll, Rect vista)
 		{
