@@ -476,7 +476,7 @@ public class ControlScene1 : MonoBehaviour {
 							Time.timeScale=0;
 							// Score codes in PuntajeE1 are 1 for a win, 2 for a wrong answer, 3
 							// for a timeout and 4 for quitting.
-							CustomButtons.PuntajeE1[CustomButtons.LevelCurrent-1]=3;
+							CustomButtons.PuntajeE1[levelCurrent-1]=3;
 							Resultado.texture=TiempoFin;
 							GameOver=true;	
 						}

@@ -116,7 +116,7 @@ public class ControlScene2 : MonoBehaviour {
 				if(isWinner){
 					SendDates(2,true);
 				}else if(isLost){
-					SendDates(1,true);
+					SendDates(1,false);
 				}
 			}else{
 				Resultado.texture=null;

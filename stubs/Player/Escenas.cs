@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace Player
 {
-	[AttributeUsage(AttributeTargets.Method)]
+	[AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
 	public class EscenaAttribute : Attribute
 	{
 		public readonly string Nombre;
@@ -50,6 +50,22 @@ namespace Player
 			return Rellenar(Objeto(nombre, x, y).AddComponent<T>());
 		}
 
+		/// <summary>A script that plays sounds: an AudioSource beside it.</summary>
+		static T ConAudio<T>(string nombre, params object[] largos) where T : Component
+		{
+			var g = Objeto(nombre, 0, 0);
+			g.AddComponent<AudioSource>();
+			return Rellenar(g.AddComponent<T>(), largos);
+		}
+
+		/// <summary>Full-screen GUITextures drawn behind the scene's buttons (z below 0).</summary>
+		static GUITexture Fondo(string nombre, Texture t = null)
+		{
+			var g = Textura(nombre, t);
+			g.transform.position = new Vector3(0, 0, -1);
+			return g;
+		}
+
 		static GUITexture Textura(string nombre, Texture t = null)
 		{
 			var g = Objeto(nombre, 0, 0).AddComponent<GUITexture>();
@@ -69,8 +85,13 @@ namespace Player
 		static bool EsArte(Type t) { return activos.Any(a => a.IsAssignableFrom(t)); }
 
 		/// <summary>Fills every still-empty public art field (textures, sounds, fonts, sprites, materials, styles) with a placeholder named after the field; array elements too.</summary>
-		static T Rellenar<T>(T c) where T : Component
+		static T Rellenar<T>(T c, params object[] largos) where T : Component
 		{
+			for (int i = 0; i + 1 < largos.Length; i += 2)
+			{
+				var campo = c.GetType().GetField((string)largos[i]);
+				campo.SetValue(c, Array.CreateInstance(campo.FieldType.GetElementType(), (int)largos[i + 1]));
+			}
 			foreach (var f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			{
 				Type t = f.FieldType;

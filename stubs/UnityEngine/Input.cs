@@ -115,34 +115,32 @@ namespace UnityEngine
 		public Ray(Vector3 o, Vector3 d) { origin = o; direction = d; }
 	}
 
-	/// <summary>OnMouseDown/Drag/Up/Enter/Over/Exit (and NGUI's OnClick) to the object under the pointer nearest the camera.</summary>
+	/// <summary>OnMouseDown/Drag/Up/Enter/Over/Exit (and NGUI's OnClick), as Unity sends them: to the GUITexture under the
+	/// pointer, to the nearest 3D collider and to the nearest 2D collider, each on its own.</summary>
 	internal static class Raton
 	{
-		static GameObject encima, presionado;
+		static readonly GameObject[] encima = new GameObject[3], presionado = new GameObject[3];
 
-		internal static GameObject Objetivo(Vector3 pantalla)
+		internal static GameObject[] Objetivos(Vector3 pantalla)
 		{
-			GameObject mejor = null;
-			float cerca = float.MaxValue;
+			var mejor = new GameObject[3];
+			var cerca = new[] { float.MaxValue, float.MaxValue, float.MaxValue };
 			Camera cam = Camera.main;
 			Vector3 mundo = cam != null ? cam.ScreenToWorldPoint(pantalla) : Vector3.zero;
 			foreach (var g in Engine.Activos())
 			{
 				if (g.layer == 2) continue;
 				var gt = g.GetComponent<GUITexture>();
-				if (gt != null && gt.enabled && gt.RectPantalla().Contains(pantalla))
-				{
-					float z = -1000 - g.transform.position.z;
-					if (z < cerca) { cerca = z; mejor = g; }
-				}
+				if (gt != null && gt.enabled && gt.RectPantalla().Contains(pantalla) && -g.transform.position.z < cerca[0]) { cerca[0] = -g.transform.position.z; mejor[0] = g; }
 				if (cam == null) continue;
 				foreach (var c in g.componentes)
 				{
+					int k;
 					Bounds b;
-					if (c is Collider2D && ((Collider2D)c).enabled) b = ((Collider2D)c).bounds;
-					else if (c is Collider && ((Collider)c).enabled) b = ((Collider)c).bounds;
+					if (c is Collider && ((Collider)c).enabled) { k = 1; b = ((Collider)c).bounds; }
+					else if (c is Collider2D && ((Collider2D)c).enabled) { k = 2; b = ((Collider2D)c).bounds; }
 					else continue;
-					if (b.Contains(mundo) && b.min.z < cerca) { cerca = b.min.z; mejor = g; }
+					if (b.Contains(mundo) && b.min.z < cerca[k]) { cerca[k] = b.min.z; mejor[k] = g; }
 				}
 			}
 			return mejor;
@@ -152,17 +150,20 @@ namespace UnityEngine
 
 		internal static void Procesar()
 		{
-			GameObject ahora = Objetivo(Input.raton);
-			if (ahora != encima) { Enviar(encima, "OnMouseExit"); Enviar(ahora, "OnMouseEnter"); encima = ahora; }
-			Enviar(ahora, "OnMouseOver");
-			if (Input.bajo[0]) { presionado = ahora; Enviar(presionado, "OnMouseDown"); }
-			else if (Input.botones[0] && presionado != null) Enviar(presionado, "OnMouseDrag");
-			if (Input.subio[0] && presionado != null)
+			var ahora = Objetivos(Input.raton);
+			for (int k = 0; k < 3; k++)
 			{
-				var p = presionado;
-				presionado = null;
-				Enviar(p, "OnMouseUp");
-				if (ahora == p) { Enviar(p, "OnMouseUpAsButton"); Enviar(p, "OnClick"); }
+				if (ahora[k] != encima[k]) { Enviar(encima[k], "OnMouseExit"); Enviar(ahora[k], "OnMouseEnter"); encima[k] = ahora[k]; }
+				Enviar(ahora[k], "OnMouseOver");
+				if (Input.bajo[0]) { presionado[k] = ahora[k]; Enviar(presionado[k], "OnMouseDown"); }
+				else if (Input.botones[0] && presionado[k] != null) Enviar(presionado[k], "OnMouseDrag");
+				if (Input.subio[0] && presionado[k] != null)
+				{
+					var p = presionado[k];
+					presionado[k] = null;
+					Enviar(p, "OnMouseUp");
+					if (ahora[k] == p) { Enviar(p, "OnMouseUpAsButton"); Enviar(p, "OnClick"); }
+				}
 			}
 		}
 	}
