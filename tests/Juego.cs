@@ -12,7 +12,6 @@ static class Juego
 	public static void Abrir(string escena)
 	{
 		Engine.Salida = null;
-		PlayerPrefs.Cargar(null);
 		Jugador.Iniciar(escena);
 	}
 

@@ -47,7 +47,7 @@ namespace Player
 				case "press": Input.Raton(F(p[1]), F(p[2]), true); Cuadros(1); break;
 				case "move": Input.Raton(F(p[1]), F(p[2]), null); Cuadros(1); break;
 				case "release": Input.Raton(F(p[1]), F(p[2]), false); Cuadros(1); break;
-				case "clickon": { var q = Punto(p[1]); Clic(q.x, q.y); break; }
+				case "clickon": { var q = Punto(linea.Trim().Substring(7).Trim()); Clic(q.x, q.y); break; }
 				case "dragto":
 					{
 						Vector2 a = Punto(p[1]), b = Punto(p[2]);

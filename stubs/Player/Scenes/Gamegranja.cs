@@ -1,4 +1,4 @@
-// Stand-in for the Gamegranja scene file: the farm's level banner (its 12 panels as children) and the two score texts.
+// Stand-in for the Gamegranja scene file: the farm's level banner (its 12 panels as children) and the two score texts, and the HUD.
 using UnityEngine;
 
 namespace Player
@@ -19,6 +19,7 @@ namespace Player
 			var puntos = Script<ControlPuntuacion>("ControlPuntuacion");
 			puntos.marcador = Objeto("Marcador", -6, 4).AddComponent<TextMesh>();
 			puntos.marcador2 = Objeto("Marcador2", 6, 4).AddComponent<TextMesh>();
+			Hud("Gamegranja");
 		}
 	}
 }
