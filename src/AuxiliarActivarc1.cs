@@ -18,14 +18,14 @@ public class AuxiliarActivarc1 : MonoBehaviour
 	void OnMouseDown()
 	{
         if(tipo == 1)
-		NotificationCenter.DefaultCenter().PostNotification(this, "Reactivarcupcakes", 1);
+		NotificationCenter.DefaultCenter().PostNotification(this, "ReactivarcupcakesC1", 1);
 		
 		if(tipo == 2)
-		NotificationCenter.DefaultCenter().PostNotification(this, "Reactivarcupcakes", 2);
+		NotificationCenter.DefaultCenter().PostNotification(this, "ReactivarcupcakesC1", 2);
 		if(tipo == 3)
-		NotificationCenter.DefaultCenter().PostNotification(this, "Reactivarcupcakes", 3);
+		NotificationCenter.DefaultCenter().PostNotification(this, "ReactivarcupcakesC1", 3);
 		if(tipo == 4)
-		NotificationCenter.DefaultCenter().PostNotification(this, "Reactivarcupcakes", 4);
+		NotificationCenter.DefaultCenter().PostNotification(this, "ReactivarcupcakesC1", 4);
 	}
 	
 }

@@ -21,5 +21,21 @@ static class Juego
 
 	public static string Estado() { return Engine.Estado(); }
 
+	/// <summary>An active object of that name (or path) is in the scene.</summary>
+	public static bool Visible(string nombre) { return GameObject.Find(nombre) != null; }
+
 	public static T Uno<T>() where T : Object { return Object.FindObjectsOfType<T>().Single(); }
+
+	public static Vector3 Pantalla(GameObject g) { return Camera.main.WorldToScreenPoint(g.transform.position); }
+
+	static string P(Vector3 p) { return p.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + p.y.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+
+	/// <summary>Presses on an object, drags across to above the target, then down onto it, and releases (a frame a step).</summary>
+	public static void Arrastrar(GameObject desde, GameObject hasta)
+	{
+		Vector3 a = Pantalla(desde), b = Pantalla(hasta);
+		Jugar("press " + P(a) + "\nmove " + P(new Vector3(b.x, a.y)) + "\nmove " + P(Vector3.Lerp(new Vector3(b.x, a.y), b, 0.5f)) + "\nmove " + P(b) + "\nrelease " + P(b));
+	}
+
+	public static void Clic(GameObject g) { Jugar("click " + P(Pantalla(g))); }
 }

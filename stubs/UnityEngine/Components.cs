@@ -163,6 +163,8 @@ namespace UnityEngine
 
 		void Cambio(string nombre, object valor)
 		{
+			object antes;
+			if (valor != null && parametros.TryGetValue(nombre, out antes) && valor.Equals(antes)) return;
 			parametros[nombre] = valor;
 			string v = valor is bool ? ((bool)valor ? "true" : "false") : valor == null ? "trigger" : System.Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture);
 			Engine.Log("anim " + gameObject.name + " " + nombre + "=" + v);

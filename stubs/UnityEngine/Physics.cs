@@ -72,7 +72,7 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		public Vector3 velocity, angularVelocity;
+		[System.NonSerialized] public Vector3 velocity, angularVelocity;
 		public bool isKinematic, useGravity = true, freezeRotation, detectCollisions = true;
 		public float mass = 1, drag, angularDrag;
 		public RigidbodyConstraints constraints;
@@ -84,8 +84,9 @@ namespace UnityEngine
 	}
 	public class Rigidbody2D : Component
 	{
-		public Vector2 velocity;
-		public float angularVelocity, gravityScale = 1, mass = 1, drag, angularDrag;
+		[System.NonSerialized] public Vector2 velocity;
+		[System.NonSerialized] public float angularVelocity;
+		public float gravityScale = 1, mass = 1, drag, angularDrag;
 		public bool isKinematic, fixedAngle, simulated = true;
 		public void AddForce(Vector2 f) { AddForce(f, ForceMode2D.Force); }
 		public void AddForce(Vector2 f, ForceMode2D m) { velocity += m == ForceMode2D.Impulse ? f / mass : f / mass * Time.fixedDeltaTime; }
