@@ -48,11 +48,11 @@ public class CtrlGeneralTortas : MonoBehaviour {
 	void Update () {
 		CtrlNiveles();
 		
-		// Reaching 60 counts as a wrong answer; Incorrector resets the clock through
-		// Reiniciarvariables only one second later, so this can fire on several frames before
-		// that.
+		// Reaching 60 counts as a wrong answer once: the clock is set back at once, and
+		// Reiniciarvariables restarts it one second later.
 		if(relojScript.indiceSlots==60)
 			{
+				relojScript.Restaurar();
 				Incorrector();
 			}
 	}
