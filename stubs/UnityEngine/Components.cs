@@ -168,9 +168,8 @@ namespace UnityEngine
 			parametros[nombre] = valor;
 			string v = valor is bool ? ((bool)valor ? "true" : "false") : valor == null ? "trigger" : System.Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture);
 			Engine.Log("anim " + gameObject.name + " " + nombre + "=" + v);
-			if (valor is bool && !(bool)valor) return;
 			foreach (var e in eventos)
-				if (e.cuando == nombre || e.cuando == nombre + "=" + v)
+				if ((e.cuando == nombre && !false.Equals(valor)) || e.cuando == nombre + "=" + v)
 				{
 					if (e.objeto == null) e.objeto = gameObject;
 					eventosPendientes.Add(new KeyValuePair<float, EventoDeAnimacion>(Time.time + e.retraso, e));
