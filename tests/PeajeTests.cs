@@ -88,4 +88,22 @@ public class PeajeTests
 		Assert.DoesNotContain(Engine.Registro, l => l.StartsWith("error"));
 		Assert.False(Juego.Visible("CtrlP1/arriba"));
 	}
+
+	[Fact]
+	public void J17_el_carro_espera_en_el_peaje_cerrado_y_a_los_39_s_cuesta_un_corazon_y_30_puntos()
+	{
+		Nuevo();
+		Juego.Jugar("wait 3");
+		var carro = Object.FindObjectsOfType<MovercPeaje>().Single();
+		float x = carro.transform.position.x;
+		Juego.Jugar("wait 2");
+		Assert.Equal(x, carro.transform.position.x, 3);
+		Assert.True(Juego.Visible("Corazon3"));
+		Juego.Jugar("wait 35.5");
+		Assert.False(Juego.Visible("Corazon3"));
+		Assert.Equal("-30", Marcador());
+		Assert.True(Juego.Visible("barrarota1"));
+		Juego.Jugar("wait 0.5");
+		Assert.True(carro.transform.position.x > x);
+	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's physics: colliders by their world bounds, rigidbodies that integrate velocity and gravity, and the overlap pass that raises OnTrigger*/OnCollision*.
+// Stand-in for Unity's physics: colliders by their world bounds, rigidbodies that integrate velocity and gravity and stop short of solid colliders, and the overlap pass that raises OnTrigger*/OnCollision*.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -124,34 +124,67 @@ namespace UnityEngine
 		internal static void Paso(float dt)
 		{
 			var activos = Engine.Activos();
+			var solidos2 = activos.SelectMany(g => g.GetComponents<Collider2D>()).Where(c => c.enabled && !c.isTrigger).ToList();
+			var solidos3 = activos.SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled && !c.isTrigger).ToList();
+			var tocando = new HashSet<KeyValuePair<Behaviour, Behaviour>>();
 			foreach (var r in activos.SelectMany(g => g.GetComponents<Rigidbody2D>()))
 				if (!r.isKinematic && r.simulated)
 				{
 					r.velocity += new Vector2(0, -9.81f * r.gravityScale * dt);
 					if (r.drag > 0) r.velocity *= Mathf.Clamp01(1 - r.drag * dt);
-					r.transform.position += (Vector3)(r.velocity * dt);
+					Vector3 d = r.velocity * dt;
+					if (Mover(r.transform, d.x, 0, solidos2, c => c.bounds, tocando)) r.velocity.x = 0;
+					if (Mover(r.transform, 0, d.y, solidos2, c => c.bounds, tocando)) r.velocity.y = 0;
 					if (!r.fixedAngle && r.angularVelocity != 0) r.transform.Rotate(0, 0, r.angularVelocity * dt);
 				}
 			foreach (var r in activos.SelectMany(g => g.GetComponents<Rigidbody>()))
 				if (!r.isKinematic)
 				{
 					if (r.useGravity) r.velocity += new Vector3(0, -9.81f * dt, 0);
-					r.transform.position += r.velocity * dt;
+					Vector3 d = r.velocity * dt;
+					if (Mover(r.transform, d.x, 0, solidos3, c => c.bounds, tocando)) r.velocity.x = 0;
+					if (Mover(r.transform, 0, d.y, solidos3, c => c.bounds, tocando)) r.velocity.y = 0;
+					r.transform.position += new Vector3(0, 0, d.z);
 				}
 			var c2 = activos.SelectMany(g => g.GetComponents<Collider2D>()).Where(c => c.enabled).ToList();
 			var c3 = activos.SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled).ToList();
-			var ahora = new HashSet<KeyValuePair<Behaviour, Behaviour>>();
-			Pares(c2, c => c.bounds, c => c.attachedRigidbody != null, c => c.isTrigger, ahora);
-			Pares(c3, c => c.bounds, c => c.attachedRigidbody != null, c => c.isTrigger, ahora);
-			foreach (var p in ahora) Avisar(p.Key, p.Value, contactos.Contains(p) ? "Stay" : "Enter");
+			var ahora = new HashSet<KeyValuePair<Behaviour, Behaviour>>(tocando);
+			Pares(c2, c => c.bounds, c => c.attachedRigidbody != null, ahora);
+			Pares(c3, c => c.bounds, c => c.attachedRigidbody != null, ahora);
+			foreach (var p in ahora) Avisar(p.Key, p.Value, contactos.Contains(p) || contactos.Contains(new KeyValuePair<Behaviour, Behaviour>(p.Value, p.Key)) ? "Stay" : "Enter");
 			foreach (var p in contactos)
-				if (!ahora.Contains(p) && !p.Key.destruido && !p.Value.destruido && p.Key.enabled && p.Value.enabled
-					&& p.Key.gameObject.activeInHierarchy && p.Value.gameObject.activeInHierarchy)
+				if (!ahora.Contains(p) && !ahora.Contains(new KeyValuePair<Behaviour, Behaviour>(p.Value, p.Key)) && !p.Key.destruido && !p.Value.destruido
+					&& p.Key.enabled && p.Value.enabled && p.Key.gameObject.activeInHierarchy && p.Value.gameObject.activeInHierarchy)
 					Avisar(p.Key, p.Value, "Exit");
 			contactos = ahora;
 		}
 
-		static void Pares<T>(List<T> cs, System.Func<T, Bounds> caja, System.Func<T, bool> conCuerpo, System.Func<T, bool> gatillo, HashSet<KeyValuePair<Behaviour, Behaviour>> ahora) where T : Behaviour
+		static bool Solapan(Bounds a, Bounds b) { return a.min.x < b.max.x && a.max.x > b.min.x && a.min.y < b.max.y && a.max.y > b.min.y; }
+
+		/// <summary>A body's step along one axis; it stops short of a solid (non-trigger) collider it was not already inside,
+		/// and the two are in contact. True when blocked.</summary>
+		static bool Mover<T>(Transform cuerpo, float dx, float dy, List<T> solidos, System.Func<T, Bounds> caja, HashSet<KeyValuePair<Behaviour, Behaviour>> tocando) where T : Behaviour
+		{
+			if (dx == 0 && dy == 0) return false;
+			var propios = solidos.Where(c => c.transform.IsChildOf(cuerpo)).ToList();
+			var otros = solidos.Where(c => !c.transform.IsChildOf(cuerpo)).ToList();
+			var antes = propios.Select(caja).ToList();
+			cuerpo.position += new Vector3(dx, dy, 0);
+			bool bloqueado = false;
+			for (int i = 0; i < propios.Count; i++)
+			{
+				Bounds b = caja(propios[i]);
+				foreach (var o in otros)
+				{
+					Bounds ob = caja(o);
+					if (Solapan(b, ob) && !Solapan(antes[i], ob)) { bloqueado = true; tocando.Add(new KeyValuePair<Behaviour, Behaviour>(propios[i], o)); }
+				}
+			}
+			if (bloqueado) cuerpo.position -= new Vector3(dx, dy, 0);
+			return bloqueado;
+		}
+
+		static void Pares<T>(List<T> cs, System.Func<T, Bounds> caja, System.Func<T, bool> conCuerpo, HashSet<KeyValuePair<Behaviour, Behaviour>> ahora) where T : Behaviour
 		{
 			var cajas = cs.Select(caja).ToList();
 			for (int i = 0; i < cs.Count; i++)
@@ -159,7 +192,8 @@ namespace UnityEngine
 				{
 					if (cs[i].gameObject == cs[j].gameObject) continue;
 					if (!conCuerpo(cs[i]) && !conCuerpo(cs[j])) continue;
-					if (cajas[i].Intersects(cajas[j])) ahora.Add(new KeyValuePair<Behaviour, Behaviour>(cs[i], cs[j]));
+					if (cajas[i].Intersects(cajas[j]) && !ahora.Contains(new KeyValuePair<Behaviour, Behaviour>(cs[j], cs[i])))
+						ahora.Add(new KeyValuePair<Behaviour, Behaviour>(cs[i], cs[j]));
 				}
 		}
 

@@ -79,15 +79,15 @@ namespace Player
 			var sodas = new[] { item(21), item(22), item(23) };
 			for (int s = 0; s < 3; s++)
 			{
-				var maquina = Boton("Gaseosa" + (s + 1), -7.5f + s, 0, null, 0.8f, 1.2f).AddComponent<GeneradorGaseosa>();
+				var maquina = Boton("Gaseosa" + (s + 1), -7.5f + s, -1.2f, null, 0.8f, 1.2f).AddComponent<GeneradorGaseosa>();
 				maquina.obj = sodas;
 				maquina.tipogaseo = s;
 				maquina.AnimacionesVaso = new GameObject[3];
 				maquina.Vaso = new GameObject[3];
 				for (int v = 0; v < 3; v++)
 				{
-					maquina.AnimacionesVaso[v] = Apagado("AnimacionVaso" + (v + 1), maquina.transform.position.x, -0.8f, maquina.gameObject);
-					maquina.Vaso[v] = Apagado("Vaso" + (v + 1), maquina.transform.position.x, -0.8f, maquina.gameObject);
+					maquina.AnimacionesVaso[v] = Apagado("AnimacionVaso" + (v + 1), maquina.transform.position.x, -2, maquina.gameObject);
+					maquina.Vaso[v] = Apagado("Vaso" + (v + 1), maquina.transform.position.x, -2, maquina.gameObject);
 				}
 			}
 

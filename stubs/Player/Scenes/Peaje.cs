@@ -1,4 +1,4 @@
-// Stand-in for the Peaje scene file: three lanes with a car generator and a toll each (lanes 2 and 3 locked), the nine car prefabs, the change bills, traffic triggers, score, hearts and HUD.
+// Stand-in for the Peaje scene file: three lanes with a car generator and a toll each (lanes 2 and 3 locked; a closed toll's barrier holds the car), the nine car prefabs, the change bills, traffic triggers, score, hearts and HUD.
 using UnityEngine;
 
 namespace Player
@@ -42,7 +42,8 @@ namespace Player
 				zona.isTrigger = true;
 				var ctrl = peaje.AddComponent<CtrlP1>();
 				ctrl.arriba = Apagado("arriba", 0, y + 0.5f, peaje);
-				ctrl.abajo = Objeto("abajo", 0, y, peaje);
+				ctrl.abajo = Objeto("abajo", 1.5f, y, peaje);
+				ctrl.abajo.AddComponent<BoxCollider2D>().size = new Vector2(0.3f, 1.5f);
 				ctrl.rojo = Objeto("rojo", 1, y + 0.8f, peaje);
 				ctrl.verde = Apagado("verde", 1, y + 0.8f, peaje);
 				ctrl.bi15 = Apagado("bi15", 0, y + 1, peaje);
@@ -68,15 +69,15 @@ namespace Player
 			generadores[2].SetActive(false);
 
 			// The traffic triggers before the first toll and the blocks they raise.
-			var bloque1 = Apagado("bloque1p1", -3, 2.5f);
-			bloque1.AddComponent<BoxCollider2D>();
+			var bloque1 = Apagado("bloque1p1", -4, 2.5f);
+			bloque1.AddComponent<BoxCollider2D>().size = new Vector2(0.3f, 1.5f);
 			bloque1.AddComponent<activarcolisioncarro>();
 			var bloque2 = Apagado("bloque2p1", -5, 2.5f);
 			var bloque3 = Apagado("bloque2p2", -5, 2.5f);
 			var detener2 = Apagado("detener2", -5, 2.5f);
 			detener2.AddComponent<BoxCollider2D>().isTrigger = true;
 			detener2.AddComponent<detenertrafico2>().bloque2p1 = bloque2;
-			var detener = Objeto("Detenertrafico", -1.5f, 2.5f);
+			var detener = Objeto("Detenertrafico", 0, 2.5f);
 			detener.AddComponent<BoxCollider2D>().isTrigger = true;
 			var det = detener.AddComponent<Detenertrafico>();
 			det.bloque1p1 = bloque1;
