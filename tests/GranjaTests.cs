@@ -37,4 +37,20 @@ public class GranjaTests
 		Assert.Equal(5, ControlPuntuacion.puntuacion);
 		Assert.DoesNotContain(Engine.Registro, l => l.StartsWith("error"));
 	}
+
+	[Fact]
+	public void J23_pasado_el_nivel_10_se_muestra_el_fin_del_juego()
+	{
+		CtrlGeneralGranja.activarnivel = 10;
+		Juego.Abrir("Gamegranja");
+		Juego.Jugar("frames 2");
+		Assert.False(Juego.Visible("AnimacionNivelGranja"));
+		Assert.True(Juego.Visible("JuegoTerminado"));
+		CtrlGeneralGranja.activarnivel = 9;
+		Juego.Abrir("Gamegranja");
+		Juego.Jugar("frames 2");
+		Assert.True(Juego.Visible("AnimacionNivelGranja/Nivel10"));
+		Assert.True(Juego.Visible("AnimacionNivelGranja/InicioNivel"));
+		CtrlGeneralGranja.activarnivel = 0;
+	}
 }

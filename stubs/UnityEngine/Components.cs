@@ -155,10 +155,17 @@ namespace UnityEngine
 		}
 		internal static readonly List<KeyValuePair<float, EventoDeAnimacion>> eventosPendientes = new List<KeyValuePair<float, EventoDeAnimacion>>();
 
-		/// <summary>Declares an animation event: when "PARAM" (or "PARAM=VALUE") is set, METHOD is sent to OBJECT (this one if null) after DELAY s.</summary>
+		/// <summary>Declares an animation event: when "PARAM" (or "PARAM=VALUE") is set, or on "enable" (the clip that plays
+		/// when the object turns on), METHOD is sent to OBJECT (this one if null) after DELAY s.</summary>
 		public void Evento(string cuando, string metodo, float retraso, GameObject objeto = null)
 		{
-			eventos.Add(new EventoDeAnimacion { cuando = cuando, metodo = metodo, retraso = retraso, objeto = objeto });
+			eventos.Add(new EventoDeAnimacion { cuando = cuando, metodo = metodo, retraso = retraso, objeto = objeto ?? gameObject });
+		}
+
+		internal void Activado()
+		{
+			foreach (var e in eventos)
+				if (e.cuando == "enable") eventosPendientes.Add(new KeyValuePair<float, EventoDeAnimacion>(Time.time + e.retraso, e));
 		}
 
 		void Cambio(string nombre, object valor)
@@ -171,7 +178,6 @@ namespace UnityEngine
 			foreach (var e in eventos)
 				if ((e.cuando == nombre && !false.Equals(valor)) || e.cuando == nombre + "=" + v)
 				{
-					if (e.objeto == null) e.objeto = gameObject;
 					eventosPendientes.Add(new KeyValuePair<float, EventoDeAnimacion>(Time.time + e.retraso, e));
 				}
 		}
@@ -180,7 +186,9 @@ namespace UnityEngine
 			foreach (var p in eventosPendientes.Where(p => Time.time >= p.Key - 1e-5f).ToList())
 			{
 				eventosPendientes.Remove(p);
-				if (p.Value.objeto != null && p.Value.objeto.activeInHierarchy) p.Value.objeto.SendMessage(p.Value.metodo, null, SendMessageOptions.DontRequireReceiver);
+				var objeto = p.Value.objeto;
+				if (objeto == null) continue;
+				if (objeto.activeInHierarchy) objeto.SendMessage(p.Value.metodo, null, SendMessageOptions.DontRequireReceiver);
 			}
 		}
 

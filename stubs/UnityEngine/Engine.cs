@@ -67,6 +67,7 @@ namespace UnityEngine
 
 		internal static void Despertar(Component c)
 		{
+			if (c is Animator) ((Animator)c).Activado();
 			var mb = c as MonoBehaviour;
 			if (mb == null || mb.destruido) return;
 			if (!mb.despierto) { mb.despierto = true; Mensaje(mb, "Awake", null, false); }

@@ -13,7 +13,8 @@ namespace Player
 			banner.Niveles = new GameObject[12];
 			for (int i = 0; i < 12; i++)
 			{
-				banner.Niveles[i] = Objeto(i == 10 ? "InicioNivel" : i == 11 ? "JuegoTerminado" : "Nivel" + (i + 1), 0, 0, banner.gameObject);
+				// The level banners and the intro hide with the banner object; the end screen stays.
+				banner.Niveles[i] = Objeto(i == 10 ? "InicioNivel" : i == 11 ? "JuegoTerminado" : "Nivel" + (i + 1), 0, 0, i == 11 ? null : banner.gameObject);
 				banner.Niveles[i].SetActive(false);
 			}
 			var puntos = Script<ControlPuntuacion>("ControlPuntuacion");
