@@ -152,14 +152,15 @@ namespace UnityEngine
 			public GameObject objeto;
 			public string metodo;
 			public float retraso;
+			public object valor;
 		}
 		internal static readonly List<KeyValuePair<float, EventoDeAnimacion>> eventosPendientes = new List<KeyValuePair<float, EventoDeAnimacion>>();
 
 		/// <summary>Declares an animation event: when "PARAM" (or "PARAM=VALUE") is set, or on "enable" (the clip that plays
-		/// when the object turns on), METHOD is sent to OBJECT (this one if null) after DELAY s.</summary>
-		public void Evento(string cuando, string metodo, float retraso, GameObject objeto = null)
+		/// when the object turns on), METHOD is sent to OBJECT (this one if null) after DELAY s, with the event's VALUE.</summary>
+		public void Evento(string cuando, string metodo, float retraso, GameObject objeto = null, object valor = null)
 		{
-			eventos.Add(new EventoDeAnimacion { cuando = cuando, metodo = metodo, retraso = retraso, objeto = objeto ?? gameObject });
+			eventos.Add(new EventoDeAnimacion { cuando = cuando, metodo = metodo, retraso = retraso, objeto = objeto ?? gameObject, valor = valor });
 		}
 
 		internal void Activado()
@@ -188,7 +189,7 @@ namespace UnityEngine
 				eventosPendientes.Remove(p);
 				var objeto = p.Value.objeto;
 				if (objeto == null) continue;
-				if (objeto.activeInHierarchy) objeto.SendMessage(p.Value.metodo, null, SendMessageOptions.DontRequireReceiver);
+				if (objeto.activeInHierarchy) objeto.SendMessage(p.Value.metodo, p.Value.valor, SendMessageOptions.DontRequireReceiver);
 			}
 		}
 
