@@ -163,6 +163,11 @@ namespace UnityEngine
 			eventos.Add(new EventoDeAnimacion { cuando = cuando, metodo = metodo, retraso = retraso, objeto = objeto ?? gameObject, valor = valor });
 		}
 
+		[System.NonSerialized] List<KeyValuePair<string, System.Action>> efectos = new List<KeyValuePair<string, System.Action>>();
+
+		/// <summary>What a missing clip does to the scene (shows, hides, moves an object) when "PARAM=VALUE" is set.</summary>
+		public void Efecto(string cuando, System.Action efecto) { efectos.Add(new KeyValuePair<string, System.Action>(cuando, efecto)); }
+
 		internal void Activado()
 		{
 			foreach (var e in eventos)
@@ -176,6 +181,8 @@ namespace UnityEngine
 			parametros[nombre] = valor;
 			string v = valor is bool ? ((bool)valor ? "true" : "false") : valor == null ? "trigger" : System.Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture);
 			Engine.Log("anim " + gameObject.name + " " + nombre + "=" + v);
+			if (efectos != null)
+				foreach (var e in efectos.ToList()) if (e.Key == nombre + "=" + v) e.Value();
 			foreach (var e in eventos)
 				if ((e.cuando == nombre && !false.Equals(valor)) || e.cuando == nombre + "=" + v)
 				{
