@@ -125,7 +125,7 @@ public class controlJuegoOPERAMATMULTI : MonoBehaviour {
 
 	
 		private void finjuego(){
-			if(activarnivelfinal=true){
+			if(activarnivelfinal==true){
 				//activar nivel final
 					final.SetActive(true);	
 				Invoke("puntajefinal",6);
