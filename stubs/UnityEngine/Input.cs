@@ -23,7 +23,6 @@ namespace UnityEngine
 		internal static readonly bool[] botones = new bool[3], bajo = new bool[3], subio = new bool[3];
 		internal static readonly Dictionary<string, float> ejes = new Dictionary<string, float>();
 		internal static readonly HashSet<KeyCode> teclas = new HashSet<KeyCode>(), teclasBajo = new HashSet<KeyCode>();
-		internal static bool tactil;
 
 		public static Vector3 mousePosition { get { return raton; } }
 		public static bool GetMouseButton(int b) { return botones[b]; }

@@ -10,15 +10,7 @@ namespace Player
 		{
 			var camara = Camara();
 			Hud("Game-comidasrapidas");
-			var final = MenuFinal("Game-comidasrapidas");
-			var vidas = Objeto("VidasJalbevo", 0, 0).AddComponent<vidasJalbevo>();
-			vidas.corazon_1 = Objeto("Corazon1", 5, 4.4f);
-			vidas.corazon_2 = Objeto("Corazon2", 6, 4.4f);
-			vidas.corazon_3 = Objeto("Corazon3", 7, 4.4f);
-			vidas.menu4 = final;
-			vidas.Pnegra = Apagado("PantallaNegraFinal");
-			vidas.btnsonido = GameObject.Find("Sonido");
-			vidas.btnpausa = GameObject.Find("Pausa");
+			var final = Vidas<vidasJalbevo>("Game-comidasrapidas").menu4;
 			var puntos = Objeto("PuntajeJalbevo", 0, 0).AddComponent<PuntajeJalbevo>();
 			puntos.marcador = Letrero("Marcador", 2, 4.4f);
 			puntos.marcador2 = Letrero("MarcadorFinal", 0, 1);

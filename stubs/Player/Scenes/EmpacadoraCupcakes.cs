@@ -38,14 +38,7 @@ namespace Player
 			Hud("EmpacadoraCupcakes");
 
 			// Hearts, score and the end menu.
-			var vidas = Objeto("Vidas", 0, 0).AddComponent<vidasCupcakes>();
-			vidas.corazon_1 = Objeto("Corazon1", 5, 4.4f);
-			vidas.corazon_2 = Objeto("Corazon2", 6, 4.4f);
-			vidas.corazon_3 = Objeto("Corazon3", 7, 4.4f);
-			vidas.menu4 = MenuFinal("EmpacadoraCupcakes");
-			vidas.Pnegra = Apagado("PantallaFinal");
-			vidas.btnsonido = GameObject.Find("Sonido");
-			vidas.btnpausa = GameObject.Find("Pausa");
+			Vidas<vidasCupcakes>("EmpacadoraCupcakes");
 			var puntos = Objeto("Puntuacion", 0, 0).AddComponent<PuntuacionCupcakes>();
 			puntos.marcador = Letrero("Marcador", 2, 4.4f);
 			puntos.marcador2 = Letrero("MarcadorFinal", 0, 1);

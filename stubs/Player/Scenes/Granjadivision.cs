@@ -12,15 +12,7 @@ namespace Player
 		{
 			Camara().gameObject.GetComponent<AudioSource>().clip = Arte<AudioClip>("musicaCamara");
 			Hud("granjadivisiongame");
-			var negra = Apagado("PantallaNegraFinal");
-			var vidasGranja = Objeto("Vidas", 0, 0).AddComponent<vidas>();
-			vidasGranja.corazon_1 = Objeto("Corazon1", 5, 4.4f);
-			vidasGranja.corazon_2 = Objeto("Corazon2", 6, 4.4f);
-			vidasGranja.corazon_3 = Objeto("Corazon3", 7, 4.4f);
-			vidasGranja.menu4 = MenuFinal("granjadivisiongame", "MenuGameOver");
-			vidasGranja.Pnegra = negra;
-			vidasGranja.btnsonido = GameObject.Find("Sonido");
-			vidasGranja.btnpausa = GameObject.Find("Pausa");
+			Vidas<vidas>("granjadivisiongame", "MenuGameOver");
 
 			// Each level: its sheep in a row at the top (dragged with the drag script the chickens use; no sheep
 			// script is in the repo), and its pens at the bottom, shown after the level banner.

@@ -12,15 +12,7 @@ namespace Player
 		{
 			Camara();
 			Hud("OPERAMAT");
-			var menu = MenuFinal("OPERAMAT");
-			var vidas = Objeto("vidasOperamat", 0, 0).AddComponent<vidasOperamat>();
-			vidas.corazon_1 = Objeto("Corazon1", 5, 4.4f);
-			vidas.corazon_2 = Objeto("Corazon2", 6, 4.4f);
-			vidas.corazon_3 = Objeto("Corazon3", 7, 4.4f);
-			vidas.menu4 = menu;
-			vidas.Pnegra = Apagado("PantallaNegraFinal");
-			vidas.btnsonido = GameObject.Find("Sonido");
-			vidas.btnpausa = GameObject.Find("Pausa");
+			var menu = Vidas<vidasOperamat>("OPERAMAT").menu4;
 			Objeto("PuntajeOPERAMATMULTI", 0, 0).AddComponent<PuntajeOPERAMATMULTI>().marcador = Letrero("Aciertos", 4, 3.6f);
 
 			var reloj = Letrero("Reloj", -2, 4.4f);

@@ -102,15 +102,7 @@ namespace Player
 			puntos.generador2 = generadores[1];
 			puntos.generador3 = generadores[2];
 			puntos.clips = Artes<AudioClip>("clips", 3);
-			var vidas = Objeto("VidasPeaje", 0, 0).AddComponent<vidasPeaje>();
-			vidas.corazon_1 = Objeto("Corazon1", 5, 4.4f);
-			vidas.corazon_2 = Objeto("Corazon2", 6, 4.4f);
-			vidas.corazon_3 = Objeto("Corazon3", 7, 4.4f);
-			vidas.menu4 = MenuFinal("Peaje");
-			vidas.Pnegra = Apagado("PantallaNegraFinal");
-			vidas.btnsonido = GameObject.Find("Sonido");
-			vidas.btnpausa = GameObject.Find("Pausa");
-			vidas.detenertrafico = detener;
+			Vidas<vidasPeaje>("Peaje").detenertrafico = detener;
 		}
 	}
 }

@@ -10,14 +10,7 @@ namespace Player
 		{
 			var camara = Camara();
 			Hud("RestauranteCarnes");
-			var vidas = Objeto("VidasCarnes", 0, 0).AddComponent<vidasCarnes>();
-			vidas.corazon_1 = Objeto("Corazon1", 5, 4.4f);
-			vidas.corazon_2 = Objeto("Corazon2", 6, 4.4f);
-			vidas.corazon_3 = Objeto("Corazon3", 7, 4.4f);
-			vidas.menu4 = MenuFinal("RestauranteCarnes");
-			vidas.Pnegra = Apagado("PantallaNegraFinal");
-			vidas.btnsonido = GameObject.Find("Sonido");
-			vidas.btnpausa = GameObject.Find("Pausa");
+			Vidas<vidasCarnes>("RestauranteCarnes");
 
 			// The piece of meat: clickable, with its sounds and the animators of its phases, turns and burning.
 			var carne = Engine.Prefab("Carne");

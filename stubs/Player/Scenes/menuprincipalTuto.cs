@@ -9,7 +9,7 @@ namespace Player
 		public static readonly string[] Juegos = {
 			"EmpacadoraCupcakes", "Tortas", "RestauranteCarnes", "Peaje", "Game-comidasrapidas", "Maiz", "Pollos", "Tetris",
 			"granjadivisiongame", "Gamegranja", "tapMathRestas", "ejerciciosPrimero", "CargandoQuienpesamas", "RotaRota", "Tutifri",
-			"Gamepotencia", "Burbujas", "OPERAMAT", "Regla", "GameScene" };
+			"Gamepotencia", "Burbujas", "OPERAMAT", "Regla", "GameScene", "iniciobus" };
 
 		/// <summary>A clickable sprite (SpriteRenderer and BoxCollider2D).</summary>
 		static GameObject Boton(string nombre, float x, float y, GameObject padre = null, float ancho = 1, float alto = 1)
@@ -87,6 +87,19 @@ namespace Player
 			pausa.pantallaNegra = negra;
 			pausa.sonidoFondo = sonido;
 			pausa.menuPausa = menu;
+		}
+
+		/// <summary>A game's lives script with its three hearts, its end menu and black screen, and the HUD buttons it hides
+		/// (the fields corazon_1..3, menu4, Pnegra, btnsonido and btnpausa that these scripts share).</summary>
+		static T Vidas<T>(string juego, string menu = "MenuPuntaje") where T : Component
+		{
+			var v = Objeto("Vidas", 0, 0).AddComponent<T>();
+			for (int i = 1; i <= 3; i++) typeof(T).GetField("corazon_" + i).SetValue(v, Objeto("Corazon" + i, 4 + i, 4.4f));
+			typeof(T).GetField("menu4").SetValue(v, MenuFinal(juego, menu));
+			typeof(T).GetField("Pnegra").SetValue(v, Apagado("PantallaNegraFinal"));
+			typeof(T).GetField("btnsonido").SetValue(v, GameObject.Find("Sonido"));
+			typeof(T).GetField("btnpausa").SetValue(v, GameObject.Find("Pausa"));
+			return v;
 		}
 
 		/// <summary>The end-of-game score menu (inactive until the game shows it), with its replay button.</summary>
