@@ -105,5 +105,9 @@ public class PeajeTests
 		Assert.True(Juego.Visible("barrarota1"));
 		Juego.Jugar("wait 0.5");
 		Assert.True(carro.transform.position.x > x);
+		vidasPeaje.vida = 0;
+		Juego.Jugar("wait 1.1");
+		Assert.Equal(0, Time.timeScale);
+		Assert.True(Juego.Visible("MenuPuntaje"));
 	}
 }
