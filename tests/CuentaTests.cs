@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using GameServer;
 using UnityEngine;
 using Xunit;
 
 public class CuentaTests
 {
-	static ServidorJuego Servidor() { return new ServidorJuego(new[] { "R123" }, new[] { "S42" }).Iniciar(); }
-
 	static bool Peticion(string pagina) { return Engine.Registro.Any(l => l.StartsWith("http POST") && l.Contains(pagina)); }
 
 	// Nombre, apellido, edad, (sexo: Femenino), usuario, contraseña, confirmación; "" leaves a field empty.
@@ -31,7 +28,7 @@ public class CuentaTests
 	[Fact]
 	public void J3_el_registro_guarda_el_usuario_y_el_mismo_usuario_otra_vez_existe()
 	{
-		using (var servidor = Servidor())
+		using (var servidor = Juego.Servidor())
 		{
 			Juego.Abrir("CompleteForm");
 			Juego.Jugar(Formulario("Ana", "Diaz", "9", "ana", "clave", "clave"));
@@ -69,7 +66,7 @@ public class CuentaTests
 	[Fact]
 	public void J2_login_valida_usuario_y_clave_y_el_codigo_de_registro()
 	{
-		using (var servidor = Servidor())
+		using (var servidor = Juego.Servidor())
 		{
 			servidor.Usuarios["ana"] = new Dictionary<string, string> { { "usuario", "ana" }, { "contrasena", "clave" } };
 			Entrar("ana", "mala");
@@ -96,7 +93,7 @@ public class CuentaTests
 	[Fact]
 	public void J4_el_codigo_de_sesion_abre_el_menu()
 	{
-		using (var servidor = Servidor())
+		using (var servidor = Juego.Servidor())
 		{
 			Juego.Abrir("ValidacionSesion");
 			Juego.Jugar("frames 2\nclickon StyleConfirmar");

@@ -1,4 +1,5 @@
 using System.Linq;
+using GameServer;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -34,8 +35,11 @@ static class Juego
 	public static void Arrastrar(GameObject desde, GameObject hasta)
 	{
 		Vector3 a = Pantalla(desde), b = Pantalla(hasta);
-		Jugar("press " + P(a) + "\nmove " + P(new Vector3(b.x, a.y)) + "\nmove " + P(Vector3.Lerp(new Vector3(b.x, a.y), b, 0.5f)) + "\nmove " + P(b) + "\nrelease " + P(b));
+		Jugar("press " + P(a) + "\nmove " + P(new Vector3(b.x, a.y)) + "\nmove " + P(new Vector3(b.x, (a.y + b.y) / 2)) + "\nmove " + P(b) + "\nrelease " + P(b));
 	}
 
 	public static void Clic(GameObject g) { Jugar("click " + P(Pantalla(g))); }
+
+	/// <summary>The game's server on this machine; R123 is a registration code, S42 a session code.</summary>
+	public static ServidorJuego Servidor() { return new ServidorJuego(new[] { "R123" }, new[] { "S42" }).Iniciar(); }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using GameServer;
 using UnityEngine;
 using Xunit;
 
@@ -46,8 +45,6 @@ public class QuizTests
 		Juego.Jugar("frames 2\nclickon Ejercicio" + tipo + "\nframes 2\nclickon Nivel" + nivel + "\nframes 2\n"
 			+ string.Concat(Enumerable.Repeat("clickon Next\n", paginas)) + "frames 2");
 	}
-
-	static ServidorJuego Servidor() { return new ServidorJuego(new string[0], new string[0]).Iniciar(); }
 
 	[Fact]
 	public void J5_un_tipo_abre_su_menu_de_niveles_y_atras_borra_puntajes_e_intentos()
@@ -129,7 +126,7 @@ public class QuizTests
 	[Fact]
 	public void J7_el_intento_se_registra_solo_fuera_del_modo_libre()
 	{
-		using (var servidor = Servidor())
+		using (var servidor = Juego.Servidor())
 		{
 			Modo(false);
 			Ejercicio(1, 1);
@@ -170,7 +167,7 @@ public class QuizTests
 	[Fact]
 	public void J8_una_derrota_vista_en_3D_no_cuenta_como_acierto_y_el_siguiente_intento_se_registra()
 	{
-		using (var servidor = Servidor())
+		using (var servidor = Juego.Servidor())
 		{
 			Modo(false);
 			for (int vez = 0; vez < 2; vez++)

@@ -7,8 +7,6 @@ using System.Net.Http;
 
 namespace UnityEngine
 {
-	public enum RuntimePlatform { WindowsEditor = 7, Android = 11, IPhonePlayer = 8, WindowsPlayer = 2 }
-
 	public class AsyncOperation : YieldInstruction
 	{
 		public bool isDone = true, allowSceneActivation = true;
@@ -19,19 +17,11 @@ namespace UnityEngine
 	{
 		public static string loadedLevelName { get { return Engine.Escena; } }
 		public static int loadedLevel { get { return Engine.Escenas.FindIndex(e => e.Key == Engine.Escena); } }
-		public static int levelCount { get { return Engine.Escenas.Count; } }
 		public static bool isPlaying { get { return true; } }
-		public static bool isLoadingLevel { get { return false; } }
-		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-		public static int targetFrameRate { get; set; }
-		public static bool runInBackground { get; set; }
-		public static string persistentDataPath { get { return Path.GetTempPath(); } }
 		public static void LoadLevel(string nombre) { Engine.PedirEscena(nombre); }
 		public static void LoadLevel(int indice) { Engine.PedirEscena(indice >= 0 && indice < Engine.Escenas.Count ? Engine.Escenas[indice].Key : "#" + indice); }
 		public static AsyncOperation LoadLevelAsync(string nombre) { LoadLevel(nombre); return new AsyncOperation(); }
-		public static AsyncOperation LoadLevelAsync(int indice) { LoadLevel(indice); return new AsyncOperation(); }
 		public static void Quit() { Engine.Log("quit"); Engine.Salio = true; }
-		public static void OpenURL(string url) { Engine.Log("log open " + url); }
 	}
 
 	public static class PlayerPrefs
@@ -61,27 +51,17 @@ namespace UnityEngine
 		static void Poner(string k, object v) { valores[k] = v; Save(); }
 		public static void SetInt(string k, int v) { Poner(k, v); }
 		public static void SetFloat(string k, float v) { Poner(k, v); }
-		public static void SetString(string k, string v) { Poner(k, v); }
 		public static int GetInt(string k) { return GetInt(k, 0); }
 		public static int GetInt(string k, int d) { object v; return valores.TryGetValue(k, out v) && v is int ? (int)v : d; }
 		public static float GetFloat(string k) { return GetFloat(k, 0); }
 		public static float GetFloat(string k, float d) { object v; return valores.TryGetValue(k, out v) && v is float ? (float)v : d; }
-		public static string GetString(string k) { return GetString(k, ""); }
-		public static string GetString(string k, string d) { object v; return valores.TryGetValue(k, out v) && v is string ? (string)v : d; }
-		public static bool HasKey(string k) { return valores.ContainsKey(k); }
-		public static void DeleteKey(string k) { valores.Remove(k); Save(); }
 		public static void DeleteAll() { valores.Clear(); Save(); }
 	}
 
 	public static class Debug
 	{
 		public static void Log(object o) { Engine.Log("log " + o); }
-		public static void Log(object o, Object contexto) { Log(o); }
 		public static void LogWarning(object o) { Log(o); }
-		public static void LogError(object o) { Log(o); }
-		public static void DrawLine(Vector3 a, Vector3 b) { }
-		public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
-		public static void Break() { }
 	}
 
 	/// <summary>Missing art: every load is a blank placeholder named after its path.</summary>
@@ -94,7 +74,6 @@ namespace UnityEngine
 			o.name = ruta;
 			return o;
 		}
-		public static T Load<T>(string ruta) where T : Object { return (T)Load(ruta, typeof(T)); }
 	}
 
 	public class WWWForm
@@ -102,7 +81,6 @@ namespace UnityEngine
 		internal readonly List<KeyValuePair<string, string>> campos = new List<KeyValuePair<string, string>>();
 		public void AddField(string nombre, string valor) { campos.Add(new KeyValuePair<string, string>(nombre, valor ?? "")); }
 		public void AddField(string nombre, int valor) { AddField(nombre, valor.ToString()); }
-		public byte[] data { get { return new FormUrlEncodedContent(campos).ReadAsByteArrayAsync().Result; } }
 		public Dictionary<string, string> headers { get { return new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } }; } }
 	}
 
@@ -113,7 +91,6 @@ namespace UnityEngine
 		public string url, text = "", error;
 		public byte[] bytes = new byte[0];
 		public bool isDone { get; private set; }
-		public float progress { get { return isDone ? 1 : 0; } }
 
 		public WWW(string url) : this(url, (WWWForm)null) { }
 		public WWW(string url, WWWForm form)

@@ -16,26 +16,17 @@ namespace UnityEngine
 		public Texture2D(int w, int h) { width = w; height = h; }
 	}
 	public class Font : Object { }
-	public class Shader : Object { public static Shader Find(string n) { return new Shader { name = n }; } }
 	public class AudioClip : Object { public float length = 1; }
 	public class AnimationClip : Object { public float length = 1; }
-	public class RuntimeAnimatorController : Object { }
-	public class PhysicsMaterial2D : Object { }
 	public class Material : Object
 	{
 		public Color color = Color.white;
-		public Texture mainTexture;
-		public Shader shader;
-		public Material() { }
-		public Material(Material m) { color = m.color; mainTexture = m.mainTexture; shader = m.shader; name = m.name; }
-		public Material(Shader s) { shader = s; }
 	}
 	public class Sprite : Object
 	{
 		public Texture2D texture;
 		public Rect rect = new Rect(0, 0, 100, 100);
 		public Bounds bounds = new Bounds(Vector3.zero, Vector3.one);
-		public static Sprite Create(Texture2D t, Rect r, Vector2 pivote) { return new Sprite { texture = t, rect = r, name = t != null ? t.name : "" }; }
 	}
 
 	public class Renderer : Component
@@ -43,9 +34,6 @@ namespace UnityEngine
 		public bool enabled = true;
 		public Material material = new Material(), sharedMaterial;
 		public Material[] materials = new Material[0];
-		public int sortingOrder;
-		public string sortingLayerName = "Default";
-		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 		public virtual Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
 	}
 	public class MeshRenderer : Renderer { }
@@ -63,12 +51,6 @@ namespace UnityEngine
 			}
 		}
 	}
-	public class ParticleSystem : Component
-	{
-		public bool isPlaying;
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
-	}
 
 	public class GUITexture : Behaviour
 	{
@@ -81,69 +63,33 @@ namespace UnityEngine
 			Vector3 p = transform.position;
 			return new Rect(pixelInset.x + p.x * Screen.width, pixelInset.y + p.y * Screen.height, pixelInset.width, pixelInset.height);
 		}
-		public bool HitTest(Vector3 pantalla) { return RectPantalla().Contains(pantalla); }
 	}
 	public class GUIText : Behaviour
 	{
 		public string text = "";
-		public Font font;
-		public int fontSize;
-		public FontStyle fontStyle;
-		public TextAnchor anchor;
-		public TextAlignment alignment;
-		public Color color = Color.white;
-		public Material material = new Material();
-		public Vector2 pixelOffset;
 	}
-	public enum TextAlignment { Left, Center, Right }
 	public class TextMesh : Component
 	{
 		public string text = "";
-		public Color color = Color.white;
-		public int fontSize;
-		public float characterSize = 1;
-		public Font font;
-		public TextAnchor anchor;
-		public TextAlignment alignment;
 	}
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1, pitch = 1;
-		public bool mute, loop, playOnAwake = true;
 		float hasta = -1;
-		public bool isPlaying { get { return hasta >= 0 && (loop || Time.time < hasta); } }
+		public bool isPlaying { get { return hasta >= 0 && Time.time < hasta; } }
 		public void Play() { Sonar(clip); hasta = Time.time + (clip != null ? clip.length : 0); }
-		public void Play(ulong retraso) { Play(); }
 		public void Stop() { hasta = -1; }
 		public void Pause() { hasta = -1; }
 		public void PlayOneShot(AudioClip c) { Sonar(c); }
-		public void PlayOneShot(AudioClip c, float v) { Sonar(c); }
 		static void Sonar(AudioClip c) { Engine.Log("sound " + (c != null ? c.name : "none")); }
-		public static void PlayClipAtPoint(AudioClip c, Vector3 p) { Sonar(c); }
-	}
-	public class AudioListener : Behaviour
-	{
-		public static float volume = 1;
-		public static bool pause;
-	}
-
-	public struct AnimatorStateInfo
-	{
-		internal string nombre;
-		public float normalizedTime, length;
-		public bool IsName(string n) { return nombre == n || (nombre != null && nombre.EndsWith("." + n)); }
 	}
 
 	/// <summary>Parameters are plain values; a change is logged. The events a missing clip would fire are declared by the scene stand-in.</summary>
 	public class Animator : Behaviour
 	{
 		public float speed = 1;
-		public RuntimeAnimatorController runtimeAnimatorController;
-		public bool applyRootMotion;
 		readonly Dictionary<string, object> parametros = new Dictionary<string, object>();
-		string estado = "";
 		public List<EventoDeAnimacion> eventos = new List<EventoDeAnimacion>();
 
 		public class EventoDeAnimacion
@@ -201,24 +147,6 @@ namespace UnityEngine
 		}
 
 		public void SetBool(string n, bool v) { Cambio(n, v); }
-		public void SetInteger(string n, int v) { Cambio(n, v); }
 		public void SetFloat(string n, float v) { Cambio(n, v); }
-		public void SetTrigger(string n) { Cambio(n, null); }
-		public void ResetTrigger(string n) { parametros.Remove(n); }
-		public bool GetBool(string n) { object v; return parametros.TryGetValue(n, out v) && v is bool && (bool)v; }
-		public int GetInteger(string n) { object v; return parametros.TryGetValue(n, out v) && v is int ? (int)v : 0; }
-		public float GetFloat(string n) { object v; return parametros.TryGetValue(n, out v) && v is float ? (float)v : 0; }
-		public void Play(string e) { estado = e; Cambio("state", e); }
-		public void Play(string e, int capa) { Play(e); }
-		public void Play(string e, int capa, float t) { Play(e); }
-		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int capa) { return new AnimatorStateInfo { nombre = estado, normalizedTime = 1, length = 1 }; }
-	}
-
-	public class Animation : Behaviour
-	{
-		public bool isPlaying;
-		public bool Play() { isPlaying = true; Engine.Log("anim " + gameObject.name + " play"); return true; }
-		public bool Play(string n) { isPlaying = true; Engine.Log("anim " + gameObject.name + " play=" + n); return true; }
-		public void Stop() { isPlaying = false; }
 	}
 }

@@ -17,7 +17,6 @@ namespace UnityEngine
 		internal static readonly List<Invocacion> invocaciones = new List<Invocacion>();
 		internal static readonly List<Coroutine> corrutinas = new List<Coroutine>();
 		static readonly List<KeyValuePair<Object, float>> destrucciones = new List<KeyValuePair<Object, float>>();
-		static readonly List<KeyValuePair<float, Action>> programadas = new List<KeyValuePair<float, Action>>();
 		static string escenaPendiente;
 		static float acumuladoFijo;
 
@@ -28,7 +27,7 @@ namespace UnityEngine
 		public static readonly List<string> Registro = new List<string>();
 		public static bool Salio;
 
-		internal class Invocacion { public MonoBehaviour dueno; public string metodo; public float cuando, cada; }
+		internal class Invocacion { public MonoBehaviour dueno; public string metodo; public float cuando; }
 
 		public static void Log(string linea)
 		{
@@ -40,9 +39,6 @@ namespace UnityEngine
 
 		/// <summary>A template object kept out of the scene, as a prefab asset is.</summary>
 		public static GameObject Prefab(string nombre) { var g = new GameObject(nombre); g.prefab = true; return g; }
-
-		/// <summary>Something to run at a game time (the animation events a scene declares).</summary>
-		public static void Programar(float segundos, Action accion) { programadas.Add(new KeyValuePair<float, Action>(Time.time + segundos, accion)); }
 
 		internal static void Registrar(GameObject g) { g.orden = contador++; todos.Add(g); }
 
@@ -301,7 +297,6 @@ namespace UnityEngine
 			foreach (var g in todos.Where(g => g.prefab && g.transform.padre == null).ToList()) Destruir(g);
 			invocaciones.RemoveAll(i => i.dueno == null);
 			corrutinas.RemoveAll(c => c.dueno == null);
-			programadas.Clear();
 			destrucciones.RemoveAll(d => d.Key == null);
 			Animator.eventosPendientes.Clear();
 			Time.timeSinceLevelLoad = 0;
@@ -344,7 +339,6 @@ namespace UnityEngine
 			Time.deltaTime = dt;
 			Time.time += dt;
 			Time.timeSinceLevelLoad += dt;
-			Time.realtimeSinceStartup += PasoReal;
 			IniciarPendientes();
 			acumuladoFijo += dt;
 			while (acumuladoFijo >= Time.fixedDeltaTime - 1e-5f && dt > 0)
@@ -360,14 +354,13 @@ namespace UnityEngine
 			Llamar("Update");
 			foreach (var i in invocaciones.Where(i => Time.time >= i.cuando - 1e-5f).ToList())
 			{
-				if (i.cada > 0) i.cuando += i.cada; else invocaciones.Remove(i);
-				if (i.dueno == null) { invocaciones.Remove(i); continue; }
+				invocaciones.Remove(i);
+				if (i.dueno == null) continue;
 				if (!Mensaje(i.dueno, i.metodo, null, false)) Log("error Trying to Invoke method: " + i.dueno.GetType().Name + "." + i.metodo + " couldn't be called.");
 			}
 			foreach (var c in corrutinas.ToList()) if (!c.terminada && Lista(c)) Avanzar(c);
 			corrutinas.RemoveAll(c => c.terminada);
 			Animator.Eventos();
-			foreach (var p in programadas.Where(p => Time.time >= p.Key - 1e-5f).ToList()) { programadas.Remove(p); p.Value(); }
 			Llamar("LateUpdate");
 			GUI.Pasadas(Scripts().Where(s => s.enabled && s.iniciado && Tiene(s, "OnGUI")).ToList());
 			foreach (var d in destrucciones.Where(d => Time.time >= d.Value - 1e-5f).ToList()) { destrucciones.Remove(d); if (!ReferenceEquals(d.Key, null)) Destruir(d.Key); }
@@ -379,7 +372,7 @@ namespace UnityEngine
 		public static void Reiniciar()
 		{
 			foreach (var g in todos.ToList()) { g.destruido = true; foreach (var c in g.componentes) c.destruido = true; }
-			todos.Clear(); invocaciones.Clear(); corrutinas.Clear(); destrucciones.Clear(); programadas.Clear();
+			todos.Clear(); invocaciones.Clear(); corrutinas.Clear(); destrucciones.Clear();
 			Animator.eventosPendientes.Clear();
 			Registro.Clear();
 			escenaPendiente = null; Escena = ""; Salio = false;

@@ -1,11 +1,9 @@
 // Stand-in for Unity's Input, Screen and Camera, and for the mouse events Unity sends to the collider or GUITexture under the pointer.
-using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
 {
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-	public enum KeyCode { None, Backspace = 8, Return = 13, Escape = 27, Space = 32, LeftArrow = 276, RightArrow = 275, UpArrow = 273, DownArrow = 274, Mouse0 = 323 }
 	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation, Landscape = 3 }
 
 	public struct Touch
@@ -21,21 +19,11 @@ namespace UnityEngine
 		internal static Vector3 raton;
 		static Vector3 anterior;
 		internal static readonly bool[] botones = new bool[3], bajo = new bool[3], subio = new bool[3];
-		internal static readonly Dictionary<string, float> ejes = new Dictionary<string, float>();
-		internal static readonly HashSet<KeyCode> teclas = new HashSet<KeyCode>(), teclasBajo = new HashSet<KeyCode>();
 
 		public static Vector3 mousePosition { get { return raton; } }
-		public static bool GetMouseButton(int b) { return botones[b]; }
-		public static bool GetMouseButtonDown(int b) { return bajo[b]; }
 		public static bool GetMouseButtonUp(int b) { return subio[b]; }
-		public static float GetAxis(string eje) { float v; return ejes.TryGetValue(eje, out v) ? v : 0; }
-		public static float GetAxisRaw(string eje) { return GetAxis(eje); }
-		public static bool GetKey(KeyCode k) { return teclas.Contains(k); }
-		public static bool GetKeyDown(KeyCode k) { return teclasBajo.Contains(k); }
-		public static bool GetKeyUp(KeyCode k) { return false; }
-		public static bool GetButtonDown(string b) { return false; }
-		public static bool multiTouchEnabled { get; set; }
-		public static bool anyKeyDown { get { return bajo[0] || teclasBajo.Count > 0; } }
+		/// <summary>No keyboard here: the axes rest at 0.</summary>
+		public static float GetAxis(string eje) { return 0; }
 
 		/// <summary>The left button is also the one finger of a touch screen, as on the device.</summary>
 		public static int touchCount { get { return botones[0] || subio[0] ? 1 : 0; } }
@@ -59,15 +47,13 @@ namespace UnityEngine
 				if (boton.Value) bajo[0] = true; else subio[0] = true;
 			}
 		}
-		public static void Eje(string eje, float v) { ejes[eje] = v; }
 
 		internal static void FinDeCuadro()
 		{
 			anterior = raton;
 			for (int i = 0; i < 3; i++) bajo[i] = subio[i] = false;
-			teclasBajo.Clear();
 		}
-		internal static void Reiniciar() { FinDeCuadro(); botones[0] = false; ejes.Clear(); teclas.Clear(); }
+		internal static void Reiniciar() { FinDeCuadro(); botones[0] = false; }
 	}
 
 	public static class Screen
@@ -75,23 +61,15 @@ namespace UnityEngine
 		public static int width = 1280, height = 720;
 		public static ScreenOrientation orientation { get; set; }
 		public static bool autorotateToLandscapeLeft { get; set; }
-		public static bool autorotateToLandscapeRight { get; set; }
 		public static bool autorotateToPortrait { get; set; }
-		public static bool autorotateToPortraitUpsideDown { get; set; }
-		public static int sleepTimeout { get; set; }
-		public static bool fullScreen { get; set; }
-		public static void SetResolution(int w, int h, bool completa) { width = w; height = h; }
 	}
 
 	public class Camera : Behaviour
 	{
 		public bool orthographic = true;
-		public float orthographicSize = 5, fieldOfView = 60, depth;
-		public Color backgroundColor;
+		public float orthographicSize = 5;
 		public static Camera main { get { return Object.FindObjectsOfType<Camera>().FirstOrDefault(c => c.tag == "MainCamera" && c.enabled); } }
 		public float aspect { get { return (float)Screen.width / Screen.height; } }
-		public int pixelWidth { get { return Screen.width; } }
-		public int pixelHeight { get { return Screen.height; } }
 		public Vector3 ScreenToWorldPoint(Vector3 p)
 		{
 			Vector3 c = transform.position;
@@ -103,15 +81,6 @@ namespace UnityEngine
 			return new Vector3(((p.x - c.x) / (orthographicSize * aspect) + 1) / 2 * Screen.width, ((p.y - c.y) / orthographicSize + 1) / 2 * Screen.height, p.z - c.z);
 		}
 		public Vector3 WorldToViewportPoint(Vector3 p) { Vector3 s = WorldToScreenPoint(p); return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z); }
-		public Vector3 ViewportToWorldPoint(Vector3 p) { return ScreenToWorldPoint(new Vector3(p.x * Screen.width, p.y * Screen.height, p.z)); }
-		public Vector3 ScreenToViewportPoint(Vector3 p) { return new Vector3(p.x / Screen.width, p.y / Screen.height, p.z); }
-		public Ray ScreenPointToRay(Vector3 p) { return new Ray(ScreenToWorldPoint(p), Vector3.forward); }
-	}
-
-	public struct Ray
-	{
-		public Vector3 origin, direction;
-		public Ray(Vector3 o, Vector3 d) { origin = o; direction = d; }
 	}
 
 	/// <summary>OnMouseDown/Drag/Up/Enter/Over/Exit (and NGUI's OnClick), as Unity sends them: to the GUITexture under the

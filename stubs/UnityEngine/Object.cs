@@ -12,7 +12,6 @@ namespace UnityEngine
 		internal bool destruido;
 		string nombre;
 		public virtual string name { get { return nombre; } set { nombre = value; } }
-		public HideFlags hideFlags { get; set; }
 
 		public static bool operator ==(Object a, Object b)
 		{
@@ -25,7 +24,6 @@ namespace UnityEngine
 		public override bool Equals(object o) { return o is Object ? this == (Object)o : o == null && destruido; }
 		public override int GetHashCode() { return base.GetHashCode(); }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
-		public int GetInstanceID() { return base.GetHashCode(); }
 
 		public static void Destroy(Object o) { Destroy(o, 0); }
 		public static void Destroy(Object o, float t) { if (!ReferenceEquals(o, null)) Engine.ProgramarDestruccion(o, t); }
@@ -38,12 +36,8 @@ namespace UnityEngine
 			if (go != null) go.transform.root.gameObject.persistente = true;
 		}
 
-		public static Object Instantiate(Object original) { return Engine.Clonar(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clonar(original, position, rotation); }
-		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clonar(original, null, null); }
 
-		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
-		public static Object FindObjectOfType(Type t) { return FindObjectsOfType(t).FirstOrDefault(); }
 		public static T[] FindObjectsOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).Cast<T>().ToArray(); }
 		public static Object[] FindObjectsOfType(Type t)
 		{
@@ -56,8 +50,6 @@ namespace UnityEngine
 			return r.ToArray();
 		}
 	}
-
-	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 4, HideAndDontSave = 13 }
 
 	public class GameObject : Object
 	{
@@ -88,8 +80,6 @@ namespace UnityEngine
 				return p == null ? !prefab : p.gameObject.activeInHierarchy;
 			}
 		}
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
-		public bool CompareTag(string t) { return tag == t; }
 
 		public void SetActive(bool valor)
 		{
@@ -98,12 +88,6 @@ namespace UnityEngine
 			activo = valor;
 			if (valor) Engine.Activar(this);
 			else foreach (var g in antes) Engine.Desactivado(g);
-		}
-		public void SetActiveRecursively(bool valor)
-		{
-			foreach (var g in Engine.Subarbol(this).Reverse()) if (g != this) g.activo = valor;
-			activo = !valor;
-			SetActive(valor);
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -146,13 +130,6 @@ namespace UnityEngine
 			if (!recibido && o == SendMessageOptions.RequireReceiver)
 				Engine.Log("error SendMessage " + metodo + " has no receiver on " + name);
 		}
-		public void BroadcastMessage(string metodo) { BroadcastMessage(metodo, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string metodo, object valor) { BroadcastMessage(metodo, valor, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string metodo, object valor, SendMessageOptions o)
-		{
-			foreach (var g in Engine.Subarbol(this).Where(g => g.activeInHierarchy).ToList())
-				g.SendMessage(metodo, valor, SendMessageOptions.DontRequireReceiver);
-		}
 
 		public static GameObject Find(string nombre)
 		{
@@ -169,8 +146,7 @@ namespace UnityEngine
 			}
 			return Engine.Activos().FirstOrDefault(g => g.name == nombre);
 		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-		public static GameObject FindGameObjectWithTag(string tag) { return Engine.Activos().FirstOrDefault(g => g.tag == tag); }
+		public static GameObject FindWithTag(string tag) { return Engine.Activos().FirstOrDefault(g => g.tag == tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.Activos().Where(g => g.tag == tag).ToArray(); }
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
@@ -182,7 +158,6 @@ namespace UnityEngine
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
-		public Animation animation { get { return GetComponent<Animation>(); } }
 	}
 
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
@@ -194,32 +169,20 @@ namespace UnityEngine
 		public Transform transform { get { return go.transform; } }
 		public override string name { get { return go.name; } set { go.name = value; } }
 		public string tag { get { return go.tag; } set { go.tag = value; } }
-		public bool CompareTag(string t) { return go.tag == t; }
 
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
 		public Component GetComponent(Type t) { return go.GetComponent(t); }
-		public Component GetComponent(string t) { return go.GetComponent(t); }
-		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool inactivos) { return go.GetComponentsInChildren<T>(inactivos); }
 		public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
 		public void SendMessage(string m) { go.SendMessage(m); }
 		public void SendMessage(string m, object v) { go.SendMessage(m, v); }
 		public void SendMessage(string m, object v, SendMessageOptions o) { go.SendMessage(m, v, o); }
-		public void BroadcastMessage(string m) { go.BroadcastMessage(m); }
-		public void BroadcastMessage(string m, object v) { go.BroadcastMessage(m, v); }
 
 		public Renderer renderer { get { return go.renderer; } }
 		public AudioSource audio { get { return go.audio; } }
-		public Collider collider { get { return go.collider; } }
 		public Collider2D collider2D { get { return go.collider2D; } }
-		public Rigidbody rigidbody { get { return go.rigidbody; } }
 		public Rigidbody2D rigidbody2D { get { return go.rigidbody2D; } }
 		public GUITexture guiTexture { get { return go.guiTexture; } }
 		public GUIText guiText { get { return go.guiText; } }
-		public Camera camera { get { return go.camera; } }
-		public Animation animation { get { return go.animation; } }
 	}
 
 	public class Behaviour : Component
@@ -250,7 +213,4 @@ namespace UnityEngine
 	public class HideInInspector : Attribute { }
 	public class SerializeField : Attribute { }
 	public class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
-	public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-	public class TooltipAttribute : Attribute { public TooltipAttribute(string t) { } }
-	public class HeaderAttribute : Attribute { public HeaderAttribute(string t) { } }
 }

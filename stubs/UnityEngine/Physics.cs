@@ -4,9 +4,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 	public enum ForceMode2D { Force, Impulse }
-	public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotation = 112, FreezeAll = 126 }
 
 	public abstract class Collider : Behaviour
 	{
@@ -20,26 +18,13 @@ namespace UnityEngine
 		public override Bounds bounds { get { return new Bounds(transform.TransformPoint(center), Abs(Vector3.Scale(size, transform.lossyScale))); } }
 		internal static Vector3 Abs(Vector3 v) { return new Vector3(Mathf.Abs(v.x), Mathf.Abs(v.y), Mathf.Abs(v.z)); }
 	}
-	public class SphereCollider : Collider
-	{
-		public float radius = 0.5f;
-		public Vector3 center;
-		public override Bounds bounds
-		{
-			get { Vector3 s = transform.lossyScale; float r = radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Max(Mathf.Abs(s.y), Mathf.Abs(s.z))); return new Bounds(transform.TransformPoint(center), Vector3.one * 2 * r); }
-		}
-	}
-	public class MeshCollider : BoxCollider { }
-	public class CapsuleCollider : BoxCollider { }
 
 	public abstract class Collider2D : Behaviour
 	{
 		public bool isTrigger;
 		public Vector2 offset;
-		public Vector2 center { get { return offset; } set { offset = value; } }
 		public Rigidbody2D attachedRigidbody { get { return GetComponentInParent<Rigidbody2D>(); } }
 		public abstract Bounds bounds { get; }
-		public bool OverlapPoint(Vector2 p) { return bounds.Contains(p); }
 	}
 	public class BoxCollider2D : Collider2D
 	{
@@ -54,33 +39,12 @@ namespace UnityEngine
 			get { Vector3 s = transform.lossyScale; float r = radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Abs(s.y)); return new Bounds(transform.TransformPoint(offset), new Vector3(2 * r, 2 * r, 0)); }
 		}
 	}
-	/// <summary>Taken by its bounds (the box of its points).</summary>
-	public class PolygonCollider2D : Collider2D
-	{
-		public Vector2[] points = { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, 0.5f) };
-		public override Bounds bounds
-		{
-			get
-			{
-				var w = points.Select(p => transform.TransformPoint(p + offset)).ToList();
-				Vector3 min = new Vector3(w.Min(p => p.x), w.Min(p => p.y), transform.position.z), max = new Vector3(w.Max(p => p.x), w.Max(p => p.y), transform.position.z);
-				return new Bounds((min + max) / 2, max - min);
-			}
-		}
-	}
-	public class EdgeCollider2D : PolygonCollider2D { }
 
 	public class Rigidbody : Component
 	{
 		[System.NonSerialized] public Vector3 velocity, angularVelocity;
 		public bool isKinematic, useGravity = true, freezeRotation, detectCollisions = true;
 		public float mass = 1, drag, angularDrag;
-		public RigidbodyConstraints constraints;
-		public void AddForce(Vector3 f) { AddForce(f, ForceMode.Force); }
-		public void AddForce(Vector3 f, ForceMode m) { velocity += m == ForceMode.Impulse ? f / mass : m == ForceMode.VelocityChange ? f : f / mass * Time.fixedDeltaTime; }
-		public void MovePosition(Vector3 p) { transform.position = p; }
-		public void Sleep() { velocity = Vector3.zero; }
-		public void WakeUp() { }
 	}
 	public class Rigidbody2D : Component
 	{
@@ -91,30 +55,18 @@ namespace UnityEngine
 		public void AddForce(Vector2 f) { AddForce(f, ForceMode2D.Force); }
 		public void AddForce(Vector2 f, ForceMode2D m) { velocity += m == ForceMode2D.Impulse ? f / mass : f / mass * Time.fixedDeltaTime; }
 		public void MovePosition(Vector2 p) { transform.position = new Vector3(p.x, p.y, transform.position.z); }
-		public void Sleep() { velocity = Vector2.zero; }
-		public void WakeUp() { }
-		public bool IsSleeping() { return false; }
 	}
 
-	public class ContactPoint2D { public Vector2 point, normal; public Collider2D collider, otherCollider; }
-	public class ContactPoint { public Vector3 point, normal; }
 	public class Collision2D
 	{
 		public Collider2D collider;
 		public Rigidbody2D rigidbody;
 		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
-		public ContactPoint2D[] contacts = new ContactPoint2D[0];
-		public Vector2 relativeVelocity;
 	}
 	public class Collision
 	{
 		public Collider collider;
 		public Rigidbody rigidbody;
-		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
-		public ContactPoint[] contacts = new ContactPoint[0];
-		public Vector3 relativeVelocity;
 	}
 
 	internal static class Fisica

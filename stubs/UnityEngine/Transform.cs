@@ -20,7 +20,6 @@ namespace UnityEngine
 			get { return padre; }
 			set { SetParent(value, true); }
 		}
-		public void SetParent(Transform nuevo) { SetParent(nuevo, true); }
 		public void SetParent(Transform nuevo, bool mantenerMundo)
 		{
 			Vector3 p = position; Quaternion r = rotation; Vector3 s = lossyScale;
@@ -37,7 +36,6 @@ namespace UnityEngine
 		static float Div(float a, float b) { return b == 0 ? 0 : a / b; }
 
 		public Transform root { get { Transform t = this; while (t.padre != null) t = t.padre; return t; } }
-		public int childCount { get { return hijos.Count; } }
 		public Transform GetChild(int i) { return hijos[i]; }
 		public IEnumerator GetEnumerator() { return hijos.ToList().GetEnumerator(); }
 		public Transform Find(string nombre)
@@ -51,7 +49,7 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild(string nombre) { return Find(nombre); }
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.padre) if (t == p) return true; return false; }
+		internal bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.padre) if (t == p) return true; return false; }
 
 		public Vector3 lossyScale { get { return padre == null ? localScale : Vector3.Scale(padre.lossyScale, localScale); } }
 		public Vector3 position
@@ -67,7 +65,6 @@ namespace UnityEngine
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.LookRotation(forward, value); } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
@@ -76,22 +73,16 @@ namespace UnityEngine
 			Vector3 l = Quaternion.Inverse(rotation) * (p - position), s = lossyScale;
 			return new Vector3(Div(l.x, s.x), Div(l.y, s.y), Div(l.z, s.z));
 		}
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 
 		public void Translate(Vector3 d) { Translate(d, Space.Self); }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-		public void Translate(float x, float y, float z, Space s) { Translate(new Vector3(x, y, z), s); }
 		public void Translate(Vector3 d, Space s) { position += s == Space.Self ? rotation * d : d; }
-		public void Rotate(Vector3 e) { Rotate(e, Space.Self); }
 		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-		public void Rotate(float x, float y, float z, Space s) { Rotate(new Vector3(x, y, z), s); }
 		public void Rotate(Vector3 e, Space s)
 		{
 			Quaternion q = Quaternion.Euler(e);
 			if (s == Space.Self) localRotation = localRotation * q;
 			else rotation = q * rotation;
 		}
-		public void Rotate(Vector3 eje, float angulo) { localRotation = localRotation * Quaternion.AngleAxis(angulo, eje); }
 		public void LookAt(Transform t) { LookAt(t.position); }
 		public void LookAt(Vector3 p) { if (p != position) rotation = Quaternion.LookRotation(p - position, Vector3.up); }
 	}

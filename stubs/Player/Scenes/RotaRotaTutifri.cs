@@ -90,8 +90,8 @@ namespace Player
 			for (int a = 0; a < 360; a += 10)
 			{
 				if (a > 120 && a < 240) continue;
-				float r = a * Mathf.PI / 180;
-				var diente = Objeto("Diente" + a, 1.28f + 2 * Mathf.Cos(r), 2 * Mathf.Sin(r), sierra);
+				double r = a * System.Math.PI / 180;
+				var diente = Objeto("Diente" + a, 1.28f + 2 * (float)System.Math.Cos(r), 2 * (float)System.Math.Sin(r), sierra);
 				var c = diente.AddComponent<BoxCollider2D>();
 				c.size = new Vector2(0.4f, 0.4f);
 				c.isTrigger = true;
