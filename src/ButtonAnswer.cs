@@ -64,6 +64,7 @@ public class ButtonAnswer : MonoBehaviour
         if (!GameScene.gameOver && GameScene.gameStart && pBlock.getEnabled() && down)
         {
             down = false;
+            answered = false;
             if (pBlock.getAnswer() == 1 && type == 1)
             {
                 gameObject.renderer.material.color = colorCorrect;

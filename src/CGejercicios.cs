@@ -114,6 +114,7 @@ public class CGejercicios : MonoBehaviour {
 		
 		// Each question starts three indices on; question 2 gives indiceEjercicio 6.
 		ControladorEjercicios.indiceEjercicio	=	numPreguntaActual*3;
+		generadorEjercicioScript.indicePregunta = 1;
 		generadorEjercicioScript.cargarEjercicio();
 		generadorEjercicioScript.cargarRespuesta();
 		letreroPreguntaActual.text = numPreguntaActual.ToString();

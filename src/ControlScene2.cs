@@ -253,6 +253,7 @@ public class ControlScene2 : MonoBehaviour {
             }else if(fintiempo){
 				Resultado.texture = texturafintiempo;
 				mensaje1activo = false;
+				isLost = true;
                 // Code 4 records a timeout. Elsewhere 1 means a win, 2 a wrong answer, and 3
                 // leaving through the exit dialog.
                 CustomButtons.PuntajeE2[CustomButtons.LevelCurrent - 1] = 4;

@@ -58,9 +58,7 @@ public class ControlSceneMenu : MonoBehaviour {
 					}
 				}
 
-				// Only the first 5 score entries of each exercise are cleared, while the counters
-				// above cover 6 levels.
-				for(int i = 0; i < 5; i++)
+				for(int i = 0; i < 6; i++)
 					CustomButtons.PuntajeE1[i] = CustomButtons.PuntajeE2[i] = CustomButtons.PuntajeE3[i] = 0;
 				this.OperationsScene.Navegate(ref this.asyncoper, ref this.Fondo, LoadingTexture, "SelectMode");
 				audio.PlayOneShot(audio1);

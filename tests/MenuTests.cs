@@ -37,14 +37,25 @@ public class MenuTests
 	[Fact]
 	public void J11_una_fila_sin_responder_acaba_el_juego_y_el_record_solo_sube()
 	{
-		PlayerPrefs.SetInt("best", 5);
+		PlayerPrefs.SetInt("best", 50);
 		Juego.Abrir("GameScene");
 		Juego.Jugar("frames 2\nclickon BGPop\nframes 1");
-		Responder(4, true);
-		Juego.Jugar("wait 14");
+		// Rows answered right as they come; the first one answered on its first cell is missed on its next pass.
+		int[] orden = { 4, 5, 6, 7, 8, 9, 10, 1, 2, 3 };
+		int perdida = 0;
+		foreach (int n in orden.Concat(orden))
+		{
+			while (!Fila(n).getEnabled() || Fila(n).transform.position.y > 4) Juego.Jugar("frames 10");
+			if (n == perdida) break;
+			if (perdida == 0 && Fila(n).getAnswer() == 1) perdida = n;
+			Responder(n, true);
+		}
+		Assert.DoesNotContain("Game Over", Juego.Estado());
+		while (Fila(perdida).getEnabled()) Juego.Jugar("frames 10");
+		Juego.Jugar("frames 1");
 		Assert.Contains("PlayText text=\"Game Over!\n\nPlay Again\"", Juego.Estado());
-		Assert.Equal(5, PlayerPrefs.GetInt("best"));
-		Assert.Contains("BestText text=\"Best: 5\"", Juego.Estado());
+		Assert.Equal(50, PlayerPrefs.GetInt("best"));
+		Assert.Contains("BestText text=\"Best: 50\"", Juego.Estado());
 	}
 
 	[Fact]

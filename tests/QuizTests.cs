@@ -55,12 +55,13 @@ public class QuizTests
 		Assert.Equal(3, ajustar1.TypeScene);
 		Assert.True(Juego.Registro("load MenuE1"));
 
-		CustomButtons.PuntajeE2[0] = 1;
+		CustomButtons.PuntajeE2[0] = CustomButtons.PuntajeE3[5] = 1;
 		ControlSceneMenu.Intentos[1, 0] = 2;
 		Juego.Abrir("Menu");
 		Juego.Jugar("frames 2\nclickon styleBack\nframes 1");
 		Assert.True(Juego.Registro("load SelectMode"));
 		Assert.Equal(0, CustomButtons.PuntajeE2[0]);
+		Assert.Equal(0, CustomButtons.PuntajeE3[5]);
 		Assert.Equal(0, ControlSceneMenu.Intentos[1, 0]);
 	}
 
@@ -170,14 +171,16 @@ public class QuizTests
 		using (var servidor = Juego.Servidor())
 		{
 			Modo(false);
-			for (int vez = 0; vez < 2; vez++)
+			// A wrong count, then a timeout: each is posted as a loss before the solution opens.
+			foreach (string jugada in new[] { "clickon Tecla2\nclickon TeclaOK", "wait 61" })
 			{
 				Ejercicio(2, 1);
-				Juego.Jugar("clickon Tecla2\nclickon TeclaOK\nframes 2\nclickon estilosolucion\nframes 2");
+				Juego.Jugar(jugada + "\nframes 2\nclickon estilosolucion\nframes 2");
 				Assert.True(Juego.Registro("load RAE2"));
 			}
 			Assert.Equal(2, servidor.Intentos.Count);
 			Assert.Equal("2", servidor.Intentos[1]["NumIntentos"]);
+			Assert.Equal("1", servidor.Intentos[1]["calificacion"]);
 		}
 	}
 

@@ -107,9 +107,11 @@ public class TapEjerciciosTests
 	public void J25_los_botones_cambian_de_ejercicio_y_al_terminar_uno_se_elige_el_siguiente()
 	{
 		Juego.Abrir("ejerciciosPrimero");
-		Juego.Jugar("frames 2\nclickon Siguiente\nframes 1");
+		Juego.Jugar("frames 2\nclickon Respuesta3\nclickon Siguiente\nframes 1");
 		Assert.Equal("Ejercicio 2", Texto("EjercicioGeneral"));
 		Assert.Equal("2", Texto("PreguntaActual"));
+		Assert.Equal("Pregunta 1", Texto("PreguntaGeneral"));
+		Assert.Equal("Peras", Texto("Respuesta1"));
 		Juego.Jugar("clickon Anterior\nframes 1");
 		Assert.Equal("Ejercicio 1", Texto("EjercicioGeneral"));
 		Juego.Jugar("clickon Respuesta3\nclickon Respuesta4\nclickon Respuesta3\nframes 1");
