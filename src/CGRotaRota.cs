@@ -255,6 +255,8 @@ public class CGRotaRota : MonoBehaviour
 				controlColisionSierraScript = giradorSierra.GetComponent<controlColisionSierra> ();
 
 				limiteInferiorScript = limiteInferiorJuego.GetComponent<colisionLimiteInferior> (); 
+				controlColisionSierra.habilitadorCollisionSierra = true;
+				colisionBambus.HabilitadorColisionBambu = true;
 
 
 		  

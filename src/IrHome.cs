@@ -71,6 +71,7 @@ public class IrHome : MonoBehaviour {
 		/////??POTENCIAS
 		else if (nombreJuego== "Gamepotencia") {
 			Time.timeScale =1;
+			PuntosPotenciacion.Puntospotenciac = 0;
 		}
 		
 		////////////////QUIEN PESA MAS
@@ -86,7 +87,24 @@ public class IrHome : MonoBehaviour {
 		else if (nombreJuego== "granjadivisiongame") {
 			Time.timeScale =1;
 			PuntajeZENRATIA.puntuacion = 0;
-			
+			vidas.vida = 3;
+		}
+		
+		//////////////OPERAMAT
+		else if (nombreJuego== "OPERAMAT") {
+			vidasOperamat.vida = 3;
+			PuntajeOPERAMATMULTI.puntuacion = 0;
+			controlJuegoOPERAMATMULTI.puntuacion = 0;
+		}
+		
+		//////////////SUPER TUTIFRI
+		else if (nombreJuego== "Tutifri") {
+			CGsuperTutifri.nivelActual = 0;
+		}
+		
+		//////////////POLLOS
+		else if (nombreJuego== "Pollos") {
+			Tiemporeloj.vel = 1;
 		}
 		/////////////TAP
 		if (nombreJuego== "tapMathRestas") {

@@ -79,7 +79,7 @@ public class reiniciar : MonoBehaviour {
 		//////////////// POTENCIAS
 		else if (nombreJuego == "Gamepotencia") {
 			Time.timeScale = 1;
-			
+			PuntosPotenciacion.Puntospotenciac = 0;
 		}
 		
 		//////////////// QUIEN PESA MAS
@@ -97,7 +97,24 @@ public class reiniciar : MonoBehaviour {
 			
 			Time.timeScale = 1;
 			PuntajeZENRATIA.puntuacion = 0;
-			
+			vidas.vida = 3;
+		}
+		
+		//////////// OPERAMAT
+		else if (nombreJuego == "OPERAMAT") {
+			vidasOperamat.vida = 3;
+			PuntajeOPERAMATMULTI.puntuacion = 0;
+			controlJuegoOPERAMATMULTI.puntuacion = 0;
+		}
+		
+		//////////// SUPER TUTIFRI
+		else if (nombreJuego == "Tutifri") {
+			CGsuperTutifri.nivelActual = 0;
+		}
+		
+		//////////// POLLOS
+		else if (nombreJuego == "Pollos") {
+			Tiemporeloj.vel = 1;
 		}
 		
 		//////////// SE VUELVE A CARGAR LA ESCENA

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -39,7 +40,7 @@ public class GranjaDivisionTests
 	}
 
 	[Fact]
-	public void J22_el_tiempo_acaba_el_juego_por_las_vidas()
+	public void J22_el_tiempo_acaba_el_juego_por_las_vidas_y_volver_a_jugar_empieza_de_nuevo()
 	{
 		Nuevo();
 		Juego.Jugar("wait 89");
@@ -48,6 +49,11 @@ public class GranjaDivisionTests
 		Assert.Equal(0, Time.timeScale);
 		Assert.True(Juego.Visible("MenuGameOver"));
 		Assert.False(Juego.Visible("Corazon1"));
+		Juego.Jugar("clickon Volver a jugar\nframes 2");
+		Assert.Equal(2, Engine.Registro.Count(l => l == "load granjadivisiongame"));
+		Assert.Equal(1, Time.timeScale);
+		Assert.True(Juego.Visible("Corazon1"));
+		Assert.False(Juego.Visible("MenuGameOver"));
 	}
 
 	[Fact]

@@ -102,11 +102,19 @@ namespace Player
 			return v;
 		}
 
-		/// <summary>The end-of-game score menu (inactive until the game shows it), with its replay button.</summary>
+		/// <summary>The games whose statics reiniciar resets.</summary>
+		static readonly string[] ConReinicio = { "EmpacadoraCupcakes", "RestauranteCarnes", "Peaje", "Game-comidasrapidas", "Pollos",
+			"granjadivisiongame", "Tutifri", "Gamepotencia", "OPERAMAT" };
+
+		/// <summary>The end-of-game score menu (inactive until the game shows it), with its replay button in front of the
+		/// play field: reiniciar where it resets the game's statics, else BotonReiniciarTMarket.</summary>
 		static GameObject MenuFinal(string juego, string nombre = "MenuPuntaje")
 		{
 			var menu = Objeto(nombre, 0, 0);
-			Boton("Volver a jugar", 0, -2, menu, 2, 1).AddComponent<BotonReiniciarTMarket>().nombreJuego = juego;
+			var volver = Boton("Volver a jugar", 0, -2, menu, 2, 1);
+			volver.transform.position = new Vector3(0, -2, -5);
+			if (System.Array.IndexOf(ConReinicio, juego) >= 0) volver.AddComponent<reiniciar>().nombreJuego = juego;
+			else volver.AddComponent<BotonReiniciarTMarket>().nombreJuego = juego;
 			menu.SetActive(false);
 			return menu;
 		}
