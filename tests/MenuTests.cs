@@ -88,10 +88,12 @@ public class MenuTests
 		Assert.Equal(-6f, items.position.x, 3);
 		for (int i = 0; i < 12; i++) Juego.Jugar("clickon FlechaIzquierda");
 		Assert.Equal(-54f, items.position.x, 3);
+		Assert.Equal(0f, GameObject.Find("iniciobus").transform.position.x, 3);
 		for (int i = 0; i < 25; i++) Juego.Jugar("clickon FlechaDerecha");
 		Assert.Equal(60f, items.position.x, 3);
-		Juego.Jugar("clickon Gamegranja\nframes 1");
-		Assert.True(Juego.Registro("load Gamegranja"));
+		Assert.Equal(0f, GameObject.Find("EmpacadoraCupcakes").transform.position.x, 3);
+		Juego.Jugar("clickon FlechaIzquierda\nclickon FlechaIzquierda\nclickon Tortas\nframes 1");
+		Assert.True(Juego.Registro("load Tortas"));
 
 		Juego.Abrir("menuprincipalTuto");
 		Juego.Jugar("frames 2\nclickon EmpacadoraCupcakes\nframes 1");

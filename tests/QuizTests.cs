@@ -204,6 +204,8 @@ public class QuizTests
 	{
 		Modo(true);
 		Ejercicio(3, 1);
+		Juego.Jugar("clickon styleBack\nclickon No\nframes 2");
+		Assert.False(Juego.Registro("load SolutionE3"));
 		Juego.Jugar("clickon StyleOptionFrente0\nclickon styleButtonOkey\nframes 2");
 		Assert.Contains("Resultado texture=Ganaste", Juego.Estado());
 		Assert.Equal(1, CustomButtons.PuntajeE3[0]);

@@ -38,6 +38,7 @@ public class RotaTutifriTests
 		Assert.Equal("20", Texto("Puntaje"));
 		Assert.True(Juego.Visible("Nivel2"));
 		Assert.False(Juego.Visible("Nivel1"));
+		Juego.Jugar("wait 3");
 		Assert.True(Juego.Visible("Vida3"));
 	}
 

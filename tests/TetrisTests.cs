@@ -38,6 +38,7 @@ public class TetrisTests
 		Responder(false);
 		Assert.Equal("10", Marcador());
 		Assert.Equal(fichas, Object.FindObjectsOfType<MoverResultadoTetris>().Length);
+		Assert.DoesNotContain(Engine.Registro, l => l.StartsWith("error"));
 	}
 
 	[Fact]

@@ -395,6 +395,8 @@ namespace UnityEngine
 					string t = Texto(c);
 					if (t != null) textos.Add(t);
 				}
+				int z = Mathf.RoundToInt(g.transform.localEulerAngles.z) % 360;
+				if (z != 0) textos.Add("rotation=" + z);
 				s.AppendLine("  " + g.name + (textos.Count > 0 ? " " + string.Join(" ", textos) : ""));
 			}
 			foreach (var l in GUI.dibujado) s.AppendLine("  gui " + l);

@@ -44,7 +44,7 @@ namespace UnityEngine
 		/// <summary>The buttons drawn this frame, by style name, in GUI coordinates (y down).</summary>
 		public static readonly List<KeyValuePair<string, Rect>> botones = new List<KeyValuePair<string, Rect>>();
 		static Vector2 presion;
-		static int campo, foco = -1;
+		static int campo, foco = -1, control, activo = -1;
 		static string tecleado;
 		static readonly Stack<Vector2> desplazamientos = new Stack<Vector2>();
 		static Vector2 origen;
@@ -60,7 +60,7 @@ namespace UnityEngine
 			botones.Clear();
 			Vector2 pos = Puntero();
 			Pasada(scripts, EventType.Repaint, pos);
-			if (Input.bajo[0]) { presion = pos; Pasada(scripts, EventType.MouseDown, pos); }
+			if (Input.bajo[0]) { presion = pos; activo = -1; Pasada(scripts, EventType.MouseDown, pos); }
 			if (Input.subio[0]) Pasada(scripts, EventType.MouseUp, pos);
 			tecleado = null;
 		}
@@ -70,7 +70,7 @@ namespace UnityEngine
 		static void Pasada(List<MonoBehaviour> scripts, EventType tipo, Vector2 pos)
 		{
 			Event.current = new Event { type = tipo, mousePosition = pos };
-			campo = 0;
+			campo = control = 0;
 			if (tipo == EventType.MouseDown) foco = -1;
 			foreach (var s in scripts)
 			{
@@ -91,6 +91,13 @@ namespace UnityEngine
 			botones.Add(new KeyValuePair<string, Rect>(n == 0 ? s.name : s.name + "@" + (n + 1), new Rect(r.x + origen.x, r.y + origen.y, r.width, r.height)));
 		}
 		static string Nombre(Texture t) { return t == null ? "none" : t.name; }
+		/// <summary>A button's id in this pass; the first enabled one under the press takes it, and only that one answers.</summary>
+		static bool Tomado(Rect r)
+		{
+			int id = control++;
+			if (enabled && Event.current != null && Event.current.type == EventType.MouseDown && activo < 0 && Dentro(r, presion)) activo = id;
+			return id == activo;
+		}
 
 		public static bool Button(Rect r, string texto) { return Button(r, new GUIContent(texto), null); }
 		public static bool Button(Rect r, string texto, GUIStyle s) { return Button(r, new GUIContent(texto), s); }
@@ -98,12 +105,12 @@ namespace UnityEngine
 		{
 			if (!string.IsNullOrEmpty(c.text)) Anotar("button \"" + c.text + "\"");
 			Boton(r, s);
-			return enabled && Event.current != null && Event.current.type == EventType.MouseUp && Dentro(r, presion) && Dentro(r, Event.current.mousePosition);
+			return Tomado(r) && enabled && Event.current.type == EventType.MouseUp && Dentro(r, Event.current.mousePosition);
 		}
 		public static bool RepeatButton(Rect r, string texto, GUIStyle s)
 		{
 			Boton(r, s);
-			return enabled && Pintando && Input.botones[0] && Dentro(r, presion) && Dentro(r, Event.current.mousePosition);
+			return Tomado(r) && enabled && Pintando && Input.botones[0] && Dentro(r, Event.current.mousePosition);
 		}
 
 		public static void Label(Rect r, string texto, GUIStyle s) { Anotar("label \"" + texto + "\""); }

@@ -101,8 +101,8 @@ namespace UnityEngine
 			var c2 = activos.SelectMany(g => g.GetComponents<Collider2D>()).Where(c => c.enabled).ToList();
 			var c3 = activos.SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled).ToList();
 			var ahora = new HashSet<KeyValuePair<Behaviour, Behaviour>>(tocando);
-			Pares(c2, c => c.bounds, c => c.attachedRigidbody != null, ahora);
-			Pares(c3, c => c.bounds, c => c.attachedRigidbody != null, ahora);
+			Pares(c2, c => c.bounds, c => c.attachedRigidbody, ahora);
+			Pares(c3, c => c.bounds, c => c.attachedRigidbody, ahora);
 			foreach (var p in ahora) Avisar(p.Key, p.Value, contactos.Contains(p) || contactos.Contains(new KeyValuePair<Behaviour, Behaviour>(p.Value, p.Key)) ? "Stay" : "Enter");
 			foreach (var p in contactos)
 				if (!ahora.Contains(p) && !ahora.Contains(new KeyValuePair<Behaviour, Behaviour>(p.Value, p.Key)) && !p.Key.destruido && !p.Value.destruido
@@ -136,14 +136,14 @@ namespace UnityEngine
 			return bloqueado;
 		}
 
-		static void Pares<T>(List<T> cs, System.Func<T, Bounds> caja, System.Func<T, bool> conCuerpo, HashSet<KeyValuePair<Behaviour, Behaviour>> ahora) where T : Behaviour
+		static void Pares<T>(List<T> cs, System.Func<T, Bounds> caja, System.Func<T, Component> cuerpo, HashSet<KeyValuePair<Behaviour, Behaviour>> ahora) where T : Behaviour
 		{
 			var cajas = cs.Select(caja).ToList();
 			for (int i = 0; i < cs.Count; i++)
 				for (int j = i + 1; j < cs.Count; j++)
 				{
 					if (cs[i].gameObject == cs[j].gameObject) continue;
-					if (!conCuerpo(cs[i]) && !conCuerpo(cs[j])) continue;
+					if (cuerpo(cs[i]) == cuerpo(cs[j])) continue;
 					if (cajas[i].Intersects(cajas[j]) && !ahora.Contains(new KeyValuePair<Behaviour, Behaviour>(cs[j], cs[i])))
 						ahora.Add(new KeyValuePair<Behaviour, Behaviour>(cs[i], cs[j]));
 				}

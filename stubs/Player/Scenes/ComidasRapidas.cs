@@ -105,8 +105,8 @@ namespace Player
 				bolsa.SetActive(false);
 				ctrl.Bolsas[b] = bolsa;
 			}
-			ctrl.Chulos = new GameObject[38];
-			for (int i = 0; i < 38; i++) ctrl.Chulos[i] = Apagado("Chulo" + (i + 1), -6, 2);
+			ctrl.Chulos = new GameObject[47];
+			for (int i = 0; i < 47; i++) ctrl.Chulos[i] = Apagado("Chulo" + (i + 1), -6, 2);
 			ctrl.animX = Apagado("animX", 0, 0);
 			ctrl.Flechafactura = Apagado("Flechafactura", 5, 0);
 			ctrl.Animchulito = Apagado("Animchulito", 0, 0);

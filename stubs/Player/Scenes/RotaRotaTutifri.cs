@@ -52,7 +52,7 @@ namespace Player
 			var cierre = valvula.AddComponent<cerrarMecanismosCoco>();
 			cierre.mecanismoCaidaCocos = valvula;
 			cierre.MecanismoCaerCoco = Arte<AnimationClip>("MecanismoCaerCoco");
-			mecanismo.Evento("abrir=true", "cerrarMecanismo", 3);
+			mecanismo.Evento("abrir=true", "cerrarMecanismo", 0.5f);
 			mecanismo.Evento("cerrar=true", "terminarMecanismo", 0.4f);
 			cg.mecanismoCaidaCocos = valvula;
 			cg.valvulaCocos = valvula;

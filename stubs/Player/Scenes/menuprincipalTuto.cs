@@ -9,7 +9,7 @@ namespace Player
 		public static readonly string[] Juegos = {
 			"EmpacadoraCupcakes", "Tortas", "RestauranteCarnes", "Peaje", "Game-comidasrapidas", "Maiz", "Pollos", "Tetris",
 			"granjadivisiongame", "Gamegranja", "tapMathRestas", "ejerciciosPrimero", "CargandoQuienpesamas", "RotaRota", "Tutifri",
-			"Gamepotencia", "Burbujas", "OPERAMAT", "Regla", "GameScene", "iniciobus" };
+			"Gamepotencia", "Burbujas", "OPERAMAT", "Regla", "iniciobus" };
 
 		/// <summary>A clickable sprite (SpriteRenderer and BoxCollider2D).</summary>
 		static GameObject Boton(string nombre, float x, float y, GameObject padre = null, float ancho = 1, float alto = 1)
@@ -26,11 +26,12 @@ namespace Player
 			var items = Objeto("Items", 0, 0);
 			for (int i = 0; i < Juegos.Length; i++)
 			{
-				var b = Boton(Juegos[i], 6 * i, 0, items, 3, 3);
+				// Item i stands 6 units a step from the centre, so the arrows' 9 steps one way and 10 the other reach every game.
+				var b = Boton(Juegos[i], 6 * (i - 10), 0, items, 3, 3);
 				if (tutorial)
 				{
 					b.AddComponent<ClickIraJuego>().NombreScenaJuego = Juegos[i];
-					Objeto("icon", 6 * i, 0, b).SetActive(false);
+					Objeto("icon", b.transform.position.x, 0, b).SetActive(false);
 				}
 				else b.AddComponent<cargarJuegoMJ>().nombreDelJuego = Juegos[i];
 			}
