@@ -77,12 +77,10 @@ public class abrirYcerrarPeajes : MonoBehaviour {
 
 	}//Update
 	/// <summary>
-	/// Data must be the toll name, "CtrlP1" to "CtrlP3"; a bill paid on a car that has not reached
-	/// a toll yet sends null, which opens none. Each Activado array is indexed alongside
+	/// Data must be the toll name, "CtrlP1" to "CtrlP3". Each Activado array is indexed alongside
 	/// its Desactivado array, so the two must be the same length.
 	/// </summary>
 	public void abrir(Notification notification) {
-		if (notification.data == null) return;
 		if (notification.data.ToString () == "CtrlP1") {
 			for (int i =0;i<peaje1Activado.Length;i++){
 				peaje1Activado[i].SetActive(true);

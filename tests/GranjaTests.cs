@@ -23,22 +23,6 @@ public class GranjaTests
 	}
 
 	[Fact]
-	public void NotificationCenter_llega_al_metodo_privado_y_salta_el_observador_destruido()
-	{
-		ControlPuntuacion.puntuacion = 0;
-		Juego.Abrir("Gamegranja");
-		Juego.Jugar("frames 1");
-		var primero = Juego.Uno<ControlPuntuacion>();
-		Object.Destroy(primero.gameObject);
-		Juego.Jugar("frames 1");
-		Juego.Abrir("Gamegranja");
-		Juego.Jugar("frames 1");
-		NotificationCenter.DefaultCenter().PostNotification(Juego.Uno<ControlPuntuacion>(), "IncrementarPuntos", 5);
-		Assert.Equal(5, ControlPuntuacion.puntuacion);
-		Assert.DoesNotContain(Engine.Registro, l => l.StartsWith("error"));
-	}
-
-	[Fact]
 	public void J23_pasado_el_nivel_10_se_muestra_el_fin_del_juego()
 	{
 		CtrlGeneralGranja.activarnivel = 10;

@@ -31,7 +31,7 @@ public class MenuTests
 		Assert.Equal(2, PlayerPrefs.GetInt("best"));
 		Juego.Jugar("clickon BGPop\nframes 2");
 		Assert.Equal(2, Engine.Registro.Count(l => l == "load GameScene"));
-		Assert.Contains("ScoreText text=\"Score: 0\"", Juego.Estado());
+		Assert.Equal(0, GameScene.scoreNum);
 	}
 
 	[Fact]

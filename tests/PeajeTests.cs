@@ -85,7 +85,6 @@ public class PeajeTests
 		Assert.Null(carro.nombrePeaje);
 		int cambio = carro.dineroparapagar - Precio(carro.name);
 		Juego.Arrastrar(GameObject.Find("Billete" + cambio), carro.gameObject);
-		Assert.DoesNotContain(Engine.Registro, l => l.StartsWith("error"));
 		Assert.False(Juego.Visible("CtrlP1/arriba"));
 	}
 

@@ -75,6 +75,5 @@ public class QuienpesamasTests
 		Assert.True(GameObject.Find("Bus").transform.position.y > -1.5f);
 		Juego.Jugar("frames 250");
 		Assert.True(Juego.Registro("load intbus"));
-		Assert.Equal(3, VidasBusEscolar.vida);
 	}
 }

@@ -7,11 +7,7 @@ using System.Net.Http;
 
 namespace UnityEngine
 {
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone = true, allowSceneActivation = true;
-		public float progress = 1;
-	}
+	public class AsyncOperation : YieldInstruction { }
 
 	public static class Application
 	{
@@ -81,33 +77,27 @@ namespace UnityEngine
 		internal readonly List<KeyValuePair<string, string>> campos = new List<KeyValuePair<string, string>>();
 		public void AddField(string nombre, string valor) { campos.Add(new KeyValuePair<string, string>(nombre, valor ?? "")); }
 		public void AddField(string nombre, int valor) { AddField(nombre, valor.ToString()); }
-		public Dictionary<string, string> headers { get { return new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } }; } }
 	}
 
-	/// <summary>A real request, answered before the constructor returns (so the coroutine that yields it resumes on the next frame).</summary>
-	public class WWW : IDisposable
+	/// <summary>A real POST, answered before the constructor returns (so the coroutine that yields it resumes on the next frame).</summary>
+	public class WWW
 	{
 		static readonly HttpClient cliente = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
-		public string url, text = "", error;
-		public byte[] bytes = new byte[0];
+		public string text = "", error;
 		public bool isDone { get; private set; }
 
-		public WWW(string url) : this(url, (WWWForm)null) { }
 		public WWW(string url, WWWForm form)
 		{
-			this.url = url;
-			string destino = Redirigir(url);
-			string campos = form == null ? "" : string.Join("&", form.campos.Select(c => c.Key + "=" + c.Value));
+			string campos = string.Join("&", form.campos.Select(c => c.Key + "=" + c.Value));
 			try
 			{
-				var r = form == null ? cliente.GetAsync(destino).Result : cliente.PostAsync(destino, new FormUrlEncodedContent(form.campos)).Result;
-				bytes = r.Content.ReadAsByteArrayAsync().Result;
-				text = System.Text.Encoding.UTF8.GetString(bytes);
+				var r = cliente.PostAsync(Redirigir(url), new FormUrlEncodedContent(form.campos)).Result;
+				text = System.Text.Encoding.UTF8.GetString(r.Content.ReadAsByteArrayAsync().Result);
 				if (!r.IsSuccessStatusCode) error = (int)r.StatusCode + " " + r.ReasonPhrase;
 			}
 			catch (Exception e) { error = (e.InnerException ?? e).Message; }
 			isDone = true;
-			Engine.Log("http " + (form == null ? "GET " : "POST ") + url + " " + campos + " -> " + (error != null ? "error " + error : text));
+			Engine.Log("http POST " + url + " " + campos + " -> " + (error != null ? "error " + error : text));
 		}
 
 		/// <summary>With WWW_HOST=host:port every request goes there, keeping its path and fields.</summary>
@@ -118,6 +108,5 @@ namespace UnityEngine
 			var u = new Uri(url);
 			return "http://" + host + u.PathAndQuery;
 		}
-		public void Dispose() { }
 	}
 }

@@ -4,43 +4,30 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public class Texture : Object
-	{
-		public int width = 64, height = 64;
-		public Texture() { }
-		public Texture(string nombre) { name = nombre; }
-	}
-	public class Texture2D : Texture
-	{
-		public Texture2D() { }
-		public Texture2D(int w, int h) { width = w; height = h; }
-	}
+	public class Texture : Object { }
+	public class Texture2D : Texture { }
 	public class Font : Object { }
 	public class AudioClip : Object { public float length = 1; }
-	public class AnimationClip : Object { public float length = 1; }
+	public class AnimationClip : Object { }
 	public class Material : Object
 	{
 		public Color color = Color.white;
 	}
 	public class Sprite : Object
 	{
-		public Texture2D texture;
-		public Rect rect = new Rect(0, 0, 100, 100);
 		public Bounds bounds = new Bounds(Vector3.zero, Vector3.one);
 	}
 
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		public Material material = new Material(), sharedMaterial;
-		public Material[] materials = new Material[0];
+		public Material material = new Material();
 		public virtual Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
 	}
 	public class MeshRenderer : Renderer { }
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
-		public Color color = Color.white;
 		public override Bounds bounds
 		{
 			get
@@ -56,7 +43,6 @@ namespace UnityEngine
 	{
 		public Texture texture;
 		public Rect pixelInset;
-		public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		/// <summary>The screen rect (y up): pixelInset moved by the viewport position of the object.</summary>
 		public Rect RectPantalla()
 		{

@@ -227,7 +227,7 @@ namespace UnityEngine
 
 		static GameObject CopiarArbol(GameObject s, Transform padre, Dictionary<object, object> mapa, List<KeyValuePair<Component, Component>> pares)
 		{
-			var d = new GameObject(s.name) { tag = s.tag, layer = s.layer };
+			var d = new GameObject(s.name) { tag = s.tag };
 			d.activo = s.activo;
 			mapa[s] = d;
 			mapa[s.transform] = d.transform;
@@ -290,10 +290,10 @@ namespace UnityEngine
 			return v;
 		}
 
-		/// <summary>Builds a scene from its stand-in: every object not kept by DontDestroyOnLoad goes first.</summary>
+		/// <summary>Builds a scene from its stand-in: every object of the last scene goes first.</summary>
 		public static void CargarEscena(string nombre)
 		{
-			foreach (var g in todos.Where(g => g.transform.padre == null && !g.persistente && !g.prefab).ToList()) Destruir(g);
+			foreach (var g in todos.Where(g => g.transform.padre == null && !g.prefab).ToList()) Destruir(g);
 			foreach (var g in todos.Where(g => g.prefab && g.transform.padre == null).ToList()) Destruir(g);
 			invocaciones.RemoveAll(i => i.dueno == null);
 			corrutinas.RemoveAll(c => c.dueno == null);

@@ -3,15 +3,13 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation, Landscape = 3 }
+	public enum TouchPhase { Began, Moved, Stationary, Ended }
+	public enum ScreenOrientation { Portrait, LandscapeLeft }
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position, deltaPosition;
 		public TouchPhase phase;
-		public int tapCount;
 	}
 
 	public static class Input
@@ -31,7 +29,7 @@ namespace UnityEngine
 		{
 			return new Touch
 			{
-				fingerId = 0, tapCount = 1, position = raton, deltaPosition = raton - anterior,
+				position = raton, deltaPosition = raton - anterior,
 				phase = bajo[0] ? TouchPhase.Began : subio[0] ? TouchPhase.Ended : raton != anterior ? TouchPhase.Moved : TouchPhase.Stationary
 			};
 		}
@@ -66,7 +64,6 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
 		public float orthographicSize = 5;
 		public static Camera main { get { return Object.FindObjectsOfType<Camera>().FirstOrDefault(c => c.tag == "MainCamera" && c.enabled); } }
 		public float aspect { get { return (float)Screen.width / Screen.height; } }
@@ -97,7 +94,6 @@ namespace UnityEngine
 			Vector3 mundo = cam != null ? cam.ScreenToWorldPoint(pantalla) : Vector3.zero;
 			foreach (var g in Engine.Activos())
 			{
-				if (g.layer == 2) continue;
 				var gt = g.GetComponent<GUITexture>();
 				if (gt != null && gt.enabled && gt.RectPantalla().Contains(pantalla) && -g.transform.position.z < cerca[0]) { cerca[0] = -g.transform.position.z; mejor[0] = g; }
 				if (cam == null) continue;

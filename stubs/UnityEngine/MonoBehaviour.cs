@@ -21,11 +21,6 @@ namespace UnityEngine
 			Engine.Avanzar(c);
 			return c;
 		}
-		public Coroutine StartCoroutine(string metodo, object valor)
-		{
-			var r = Engine.Invocar(this, metodo, valor) as IEnumerator;
-			return r == null ? null : StartCoroutine(r);
-		}
 	}
 
 	public class YieldInstruction { }

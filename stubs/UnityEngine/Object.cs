@@ -30,11 +30,6 @@ namespace UnityEngine
 		public static void DestroyObject(Object o) { Destroy(o, 0); }
 		public static void DestroyObject(Object o, float t) { Destroy(o, t); }
 		public static void DestroyImmediate(Object o) { if (!ReferenceEquals(o, null)) Engine.Destruir(o); }
-		public static void DontDestroyOnLoad(Object o)
-		{
-			GameObject go = o is Component ? ((Component)o).gameObject : o as GameObject;
-			if (go != null) go.transform.root.gameObject.persistente = true;
-		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clonar(original, position, rotation); }
 
@@ -54,19 +49,16 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal readonly List<Component> componentes = new List<Component>();
-		internal bool activo = true, prefab, persistente;
+		internal bool activo = true, prefab;
 		internal int orden;
 		public string tag = "Untagged";
-		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
 			componentes.Add(new Transform { gameObject = this });
 			Engine.Registrar(this);
 		}
-		public GameObject(string name, params Type[] tipos) : this(name) { foreach (var t in tipos) AddComponent(t); }
 
 		public Transform transform { get { return (Transform)componentes[0]; } }
 		public GameObject gameObject { get { return this; } }
@@ -97,38 +89,24 @@ namespace UnityEngine
 			c.gameObject = this;
 			componentes.Add(c);
 			foreach (RequireComponent req in t.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (var r in new[] { req.m_Type0, req.m_Type1 })
-					if (r != null && GetComponent(r) == null) AddComponent(r);
+				if (GetComponent(req.m_Type0) == null) AddComponent(req.m_Type0);
 			if (activeInHierarchy && !Engine.construyendo) Engine.Despertar(c);
 			return c;
 		}
 		public T GetComponent<T>() { foreach (var c in componentes) if (c is T && !c.destruido) return (T)(object)c; return default(T); }
 		public Component GetComponent(Type t) { return componentes.FirstOrDefault(c => t.IsInstanceOfType(c) && !c.destruido); }
-		public Component GetComponent(string tipo) { return componentes.FirstOrDefault(c => c.GetType().Name == tipo && !c.destruido); }
 		public T[] GetComponents<T>() { return componentes.Where(c => c is T && !c.destruido).Cast<T>().ToArray(); }
-		public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
-		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-		public T[] GetComponentsInChildren<T>(bool inactivos)
-		{
-			return Engine.Subarbol(this).Where(g => inactivos || g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToArray();
-		}
 		public T GetComponentInParent<T>()
 		{
 			for (Transform t = transform; t != null; t = t.parent) { var c = t.gameObject.GetComponent<T>(); if (c != null) return c; }
 			return default(T);
 		}
 
-		public void SendMessage(string metodo) { SendMessage(metodo, null, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string metodo, object valor) { SendMessage(metodo, valor, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string metodo, SendMessageOptions o) { SendMessage(metodo, null, o); }
 		public void SendMessage(string metodo, object valor, SendMessageOptions o)
 		{
 			if (!activeInHierarchy) return;
-			bool recibido = false;
 			foreach (var c in componentes.OfType<MonoBehaviour>().ToList())
-				recibido |= Engine.Mensaje(c, metodo, valor, true);
-			if (!recibido && o == SendMessageOptions.RequireReceiver)
-				Engine.Log("error SendMessage " + metodo + " has no receiver on " + name);
+				Engine.Mensaje(c, metodo, valor, true);
 		}
 
 		public static GameObject Find(string nombre)
@@ -153,14 +131,12 @@ namespace UnityEngine
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
 		public Collider2D collider2D { get { return GetComponent<Collider2D>(); } }
-		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
 	}
 
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+	public enum SendMessageOptions { DontRequireReceiver }
 
 	public class Component : Object
 	{
@@ -173,8 +149,6 @@ namespace UnityEngine
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
 		public Component GetComponent(Type t) { return go.GetComponent(t); }
 		public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
-		public void SendMessage(string m) { go.SendMessage(m); }
-		public void SendMessage(string m, object v) { go.SendMessage(m, v); }
 		public void SendMessage(string m, object v, SendMessageOptions o) { go.SendMessage(m, v, o); }
 
 		public Renderer renderer { get { return go.renderer; } }
@@ -205,9 +179,8 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute
 	{
-		public Type m_Type0, m_Type1;
+		public Type m_Type0;
 		public RequireComponent(Type t) { m_Type0 = t; }
-		public RequireComponent(Type t, Type t2) { m_Type0 = t; m_Type1 = t2; }
 	}
 	public class ExecuteInEditMode : Attribute { }
 	public class HideInInspector : Attribute { }

@@ -4,8 +4,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum ForceMode2D { Force, Impulse }
-
 	public abstract class Collider : Behaviour
 	{
 		public bool isTrigger;
@@ -14,8 +12,8 @@ namespace UnityEngine
 	}
 	public class BoxCollider : Collider
 	{
-		public Vector3 size = Vector3.one, center;
-		public override Bounds bounds { get { return new Bounds(transform.TransformPoint(center), Abs(Vector3.Scale(size, transform.lossyScale))); } }
+		public Vector3 size = Vector3.one;
+		public override Bounds bounds { get { return new Bounds(transform.position, Abs(Vector3.Scale(size, transform.lossyScale))); } }
 		internal static Vector3 Abs(Vector3 v) { return new Vector3(Mathf.Abs(v.x), Mathf.Abs(v.y), Mathf.Abs(v.z)); }
 	}
 
@@ -42,31 +40,22 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		[System.NonSerialized] public Vector3 velocity, angularVelocity;
-		public bool isKinematic, useGravity = true, freezeRotation, detectCollisions = true;
-		public float mass = 1, drag, angularDrag;
+		[System.NonSerialized] public Vector3 velocity;
+		public bool isKinematic, useGravity = true;
 	}
 	public class Rigidbody2D : Component
 	{
 		[System.NonSerialized] public Vector2 velocity;
-		[System.NonSerialized] public float angularVelocity;
-		public float gravityScale = 1, mass = 1, drag, angularDrag;
-		public bool isKinematic, fixedAngle, simulated = true;
-		public void AddForce(Vector2 f) { AddForce(f, ForceMode2D.Force); }
-		public void AddForce(Vector2 f, ForceMode2D m) { velocity += m == ForceMode2D.Impulse ? f / mass : f / mass * Time.fixedDeltaTime; }
+		public float gravityScale = 1;
+		public bool isKinematic;
+		public void AddForce(Vector2 f) { velocity += f * Time.fixedDeltaTime; }
 		public void MovePosition(Vector2 p) { transform.position = new Vector3(p.x, p.y, transform.position.z); }
 	}
 
 	public class Collision2D
 	{
 		public Collider2D collider;
-		public Rigidbody2D rigidbody;
 		public GameObject gameObject { get { return collider.gameObject; } }
-	}
-	public class Collision
-	{
-		public Collider collider;
-		public Rigidbody rigidbody;
 	}
 
 	internal static class Fisica
@@ -80,14 +69,12 @@ namespace UnityEngine
 			var solidos3 = activos.SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled && !c.isTrigger).ToList();
 			var tocando = new HashSet<KeyValuePair<Behaviour, Behaviour>>();
 			foreach (var r in activos.SelectMany(g => g.GetComponents<Rigidbody2D>()))
-				if (!r.isKinematic && r.simulated)
+				if (!r.isKinematic)
 				{
 					r.velocity += new Vector2(0, -9.81f * r.gravityScale * dt);
-					if (r.drag > 0) r.velocity *= Mathf.Clamp01(1 - r.drag * dt);
 					Vector3 d = r.velocity * dt;
 					if (Mover(r.transform, d.x, 0, solidos2, c => c.bounds, tocando)) r.velocity.x = 0;
 					if (Mover(r.transform, 0, d.y, solidos2, c => c.bounds, tocando)) r.velocity.y = 0;
-					if (!r.fixedAngle && r.angularVelocity != 0) r.transform.Rotate(0, 0, r.angularVelocity * dt);
 				}
 			foreach (var r in activos.SelectMany(g => g.GetComponents<Rigidbody>()))
 				if (!r.isKinematic)
@@ -162,9 +149,7 @@ namespace UnityEngine
 		static void A(Behaviour yo, Behaviour otro, string nombre, bool gatillo, bool dosD)
 		{
 			if (yo.destruido || otro.destruido || !yo.gameObject.activeInHierarchy) return;
-			object dato = gatillo ? (object)otro
-				: dosD ? (object)new Collision2D { collider = (Collider2D)otro, rigidbody = ((Collider2D)otro).attachedRigidbody }
-				: new Collision { collider = (Collider)otro, rigidbody = ((Collider)otro).attachedRigidbody };
+			object dato = gatillo ? (object)otro : dosD ? new Collision2D { collider = (Collider2D)otro } : null;
 			foreach (var s in yo.gameObject.componentes.OfType<MonoBehaviour>().ToList())
 				Engine.Mensaje(s, nombre, dato, true);
 		}

@@ -1,13 +1,10 @@
 // Stand-in for UnityEngine.Transform: local/world position, rotation and scale through the parent chain.
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
 {
-	public enum Space { World, Self }
-
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal Transform padre;
 		internal readonly List<Transform> hijos = new List<Transform>();
@@ -37,7 +34,6 @@ namespace UnityEngine
 
 		public Transform root { get { Transform t = this; while (t.padre != null) t = t.padre; return t; } }
 		public Transform GetChild(int i) { return hijos[i]; }
-		public IEnumerator GetEnumerator() { return hijos.ToList().GetEnumerator(); }
 		public Transform Find(string nombre)
 		{
 			Transform t = this;
@@ -74,15 +70,8 @@ namespace UnityEngine
 			return new Vector3(Div(l.x, s.x), Div(l.y, s.y), Div(l.z, s.z));
 		}
 
-		public void Translate(Vector3 d) { Translate(d, Space.Self); }
-		public void Translate(Vector3 d, Space s) { position += s == Space.Self ? rotation * d : d; }
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-		public void Rotate(Vector3 e, Space s)
-		{
-			Quaternion q = Quaternion.Euler(e);
-			if (s == Space.Self) localRotation = localRotation * q;
-			else rotation = q * rotation;
-		}
+		public void Translate(Vector3 d) { position += rotation * d; }
+		public void Rotate(float x, float y, float z) { localRotation = localRotation * Quaternion.Euler(new Vector3(x, y, z)); }
 		public void LookAt(Transform t) { LookAt(t.position); }
 		public void LookAt(Vector3 p) { if (p != position) rotation = Quaternion.LookRotation(p - position, Vector3.up); }
 	}
