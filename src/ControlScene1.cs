@@ -321,7 +321,7 @@ public class ControlScene1 : MonoBehaviour {
 	
 	void DeselectObject(bool Todo)
 	{
-		if(Todo)
+		if(Todo && !ObjectSelected.Equals(string.Empty))
 		objectsColor.First(x=>x.name==ObjectSelected).renderer.material.color=Color.green;
 		else if(!ObjectSelected.Equals(string.Empty))
 		{

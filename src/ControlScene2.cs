@@ -106,10 +106,8 @@ public class ControlScene2 : MonoBehaviour {
 
 	void Ver3D(){
         if (GUI.Button(new Rect(Screen.width/2 - Screen.width / 4 / 2, Screen.height - Screen.height / 5 - Screen.height/11, Screen.width / 4, Screen.height/8.3f), string.Empty, estilosolucion)){
-			// Stop runs right after PlayOneShot on the same source, so this click sound is cut off
-			// immediately.
-			audio.PlayOneShot(soundOptions);
             audio.Stop();
+			audio.PlayOneShot(soundOptions);
 			// Attempts are only posted outside free mode while this level has no recorded hit in
 			// row 1. Otherwise the scene loads directly without posting.
 			if(!ControlSceneMode.IsLibre && ControlSceneMenu.Aciertos[1, CustomButtons.LevelCurrent - 1] != 1){

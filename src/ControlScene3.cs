@@ -205,8 +205,8 @@ public class ControlScene3 : MonoBehaviour {
 
 			if(!isLoading && !SalirPressed) {
 				if(GUI.Button(this.OperationsScene.GetRectVer3D(Screen.width, Screen.height), string.Empty, StyleVer3D)) {
-					audio.PlayOneShot(audioOptions);
 					audio.Stop();
+					audio.PlayOneShot(audioOptions);
 					// This check uses row 2 directly instead of TypeScene - 1, so it reads the
 					// third exercise type no matter which scene is active.
 					if(!ControlSceneMode.IsLibre && ControlSceneMenu.Aciertos[2, CustomButtons.LevelCurrent - 1] != 1) {

@@ -107,7 +107,7 @@ public class LoginController : MonoBehaviour
 
     private Rect RectValidando;
 
-    private string Server = "http://game-server.example/";
+    private string Server = "https://game-server.example/";
     #endregion
 
     private static string user = string.Empty;
@@ -283,9 +283,9 @@ public class LoginController : MonoBehaviour
     IEnumerator RequestValidacion(WWW www)
     {
         yield return www;
+        ValidandoCodigoRegistro = false;
         if (www.error == null)
         {
-            ValidandoCodigoRegistro = false;
             if (www.text.Equals("1"))
             {
                 OperationsScene.Navegate(ref asyncoper, ref Fondo, LoadingTexture, "CompleteForm");
@@ -300,9 +300,9 @@ public class LoginController : MonoBehaviour
     IEnumerator WaitForRequest(WWW www)
     {
         yield return www;
+        isValidandoLogin = false;
         if (www.error == null)
         {
-            isValidandoLogin = false;
             if (www.text.Equals("1"))
             {
                 OperationsScene.Navegate(ref asyncoper, ref Fondo, LoadingTexture, "ValidacionSesion");

@@ -174,14 +174,13 @@ public class ValidacionSesion : MonoBehaviour
 	{		
 		yield return wwwCodigo;		
 	
-		// On a network error isValidandoCodigoSesion stays true, so "Validando codigo..." stays on
-		// screen until another press.
+		isValidandoCodigoSesion = false;
 		if(wwwCodigo.error == null)		
 		{					
-			isValidandoCodigoSesion = false;
 		    if(wwwCodigo.text.Equals("1"))
 			{				
 				Debug.Log("1");				
+				isLoading = true;
 			    OperationsScene.Navegate (ref asyncoper, ref Fondo, LoadingTexture, "Menu");
 				
 			}

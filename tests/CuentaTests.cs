@@ -74,6 +74,7 @@ public class CuentaTests
 			Entrar("ana", "clave");
 			Assert.True(Juego.Registro("load ValidacionSesion"));
 			Assert.Equal("ana", LoginController.User);
+			Assert.True(Peticion("https://game-server.example/Logueo.aspx"));
 
 			Juego.Abrir("Login");
 			Juego.Jugar("frames 2\nclickon styleButtonEntrar\nframes 2");

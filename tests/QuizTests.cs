@@ -121,7 +121,10 @@ public class QuizTests
 		Juego.Jugar("marker on 0\nwait 121");
 		Assert.Contains("Resultado texture=TiempoFin", Juego.Estado());
 		Assert.Equal(3, CustomButtons.PuntajeE1[0]);
-		Assert.DoesNotContain(Engine.Registro, l => l.Contains("IndexOutOfRange"));
+		// Retry with nothing selected starts the clock again.
+		Juego.Jugar("clickon StyleReintentar\nframes 2");
+		Assert.Contains("gui label \"03:00\"", Juego.Estado());
+		Assert.DoesNotContain(Engine.Registro, l => l.Contains("IndexOutOfRange") || l.Contains("ControlScene1.OnGUI"));
 	}
 
 	[Fact]
