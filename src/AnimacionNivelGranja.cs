@@ -58,7 +58,7 @@ public class AnimacionNivelGranja : MonoBehaviour {
 			seg-=Time.deltaTime;//Descansar cada que pasa los segundos
 			if(seg<=0)
 			{
-				
+				seg=4;
 				this.gameObject.SetActive(false);
 				Niveles[10].SetActive(false);
 			}

@@ -43,7 +43,6 @@ public class CtrlGeneralPollos : MonoBehaviour {
 		// 60 lit clock images means the round's time is up.
 		if(relojScript.indiceSlots == 60)
 		{
-			PesototalBalanza = 0;
 			Chulo.SetActive(false); 
 			Equis.SetActive(false);
 			NotificationCenter.DefaultCenter().PostNotification(this, "Destruirme", 1);
@@ -63,6 +62,7 @@ public class CtrlGeneralPollos : MonoBehaviour {
 				Equis.SetActive(true); 
 				VaReiniciar=true;	
 			}
+			PesototalBalanza = 0;
 		}
 
 		// Only an exact total counts, so going over the target can't win before time ends.
@@ -98,7 +98,7 @@ public class CtrlGeneralPollos : MonoBehaviour {
 		// Timer is enabled, then its images are cleared and counting restarts from 0.
 		relojScript.Habilitar (true);
 		relojScript.Restaurar ();
-		VariableRandom = Random.Range(0,9);
+		VariableRandom = Random.Range(0,10);
 		 
 		
 		switch (VariableRandom) 

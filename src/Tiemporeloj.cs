@@ -31,7 +31,7 @@ public class Tiemporeloj : MonoBehaviour {
 	private bool habilitarTemporizador = true;
 
 	void Start () {
-		// Computed only here. For example, 60 seconds gives 1 second per image.
+		// Computed here and in ConfigurarTiempo. For example, 60 seconds gives 1 second per image.
 		tiempoSlot = (tiempoTemporizador/60);
 	}
 
@@ -92,5 +92,6 @@ public class Tiemporeloj : MonoBehaviour {
 	{	
 		habilitarTemporizador = false;
 		tiempoTemporizador = tiempoExterno;
+		tiempoSlot = (tiempoTemporizador/60);
 	}
 }

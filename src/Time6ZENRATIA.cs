@@ -47,6 +47,8 @@ public class Time6ZENRATIA : MonoBehaviour {
 		// Data 1 restarts the countdown; data 2 zeroes and stops it.
 		if (pts == 1) {
 			seg2 = 234;
+			iniciartiempo = true;
+			varbool = true;
 		}
 			if (pts == 2) {
 

@@ -27,6 +27,10 @@ public class TomarMoverObjeto : MonoBehaviour
 	private void OnMouseDown() {
 		habilitadorMouse=true;
 	}
+
+	private void OnMouseUp() {
+		habilitadorMouse=false;
+	}
 	
 	private void moverCupCake () {
 		

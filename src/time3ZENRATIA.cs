@@ -46,6 +46,8 @@ public class time3ZENRATIA : MonoBehaviour
 		if(accion == 1)
 		{
 			seg2 = 134;	
+			iniciartiempo = true;
+			varbool = true;
 		}
 		if (accion == 2)
 		{

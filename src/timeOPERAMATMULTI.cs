@@ -48,7 +48,8 @@ public class timeOPERAMATMULTI : MonoBehaviour {
 		int sitio = (int) notificacion.data;
 		if(sitio==1){
 			seg2=63f;
-			
+			iniciartiempo=true;
+			varbool=true;
 		}
 		if(sitio==2){
 			seg2=0;

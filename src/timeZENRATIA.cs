@@ -45,6 +45,8 @@ public class timeZENRATIA : MonoBehaviour
 		if(accion == 1)
 		{
 			seg2 = 94;	
+			iniciartiempo = true;
+			varbool = true;
 		}
 		if (accion == 2)
 		{

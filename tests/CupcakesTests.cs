@@ -12,18 +12,22 @@ public class CupcakesTests
 		Juego.Abrir("EmpacadoraCupcakes");
 	}
 
-	/// <summary>Waits for a cupcake of that kind on the belt and drags it into the slot.</summary>
-	static void Poner(int tipo, string hueco)
+	/// <summary>Waits for a cupcake of that kind on the belt.</summary>
+	static TomarMoverObjeto Cupcake(int tipo)
 	{
 		for (int i = 0; i < 1000; i++)
 		{
 			var c = Object.FindObjectsOfType<TomarMoverObjeto>().FirstOrDefault(t => t.tipodecupcake == tipo && t.detener && !t.habilitadorMouse
 				&& t.transform.position.x > -6 && t.transform.position.x < 4);
-			if (c != null) { Juego.Arrastrar(c.gameObject, GameObject.Find(hueco)); return; }
+			if (c != null) return c;
 			Juego.Jugar("frames 5");
 		}
 		Assert.Fail("no cupcake of kind " + tipo);
+		return null;
 	}
+
+	/// <summary>Drags a cupcake of that kind from the belt into the slot.</summary>
+	static void Poner(int tipo, string hueco) { Juego.Arrastrar(Cupcake(tipo).gameObject, GameObject.Find(hueco)); }
 
 	[Fact]
 	public void J14_el_pedido_correcto_suma_80_cierra_la_caja_y_pasa_de_nivel()
@@ -63,6 +67,13 @@ public class CupcakesTests
 		Assert.False(Juego.Visible("Corazon3"));
 		Juego.Jugar("clickon Reintentar\nframes 2");
 		Assert.Equal(0, ControlGeneralCupcakes.Seleccionivel);
+
+		// A cupcake let go away from the box stays where it was let go.
+		Juego.Jugar("wait 4");
+		var suelto = Cupcake(1);
+		Vector3 p = Juego.Pantalla(suelto.gameObject);
+		Juego.Jugar("press " + (int)p.x + " " + (int)p.y + "\nmove 964 396\nrelease 964 396\nmove 352 360\nframes 2");
+		Assert.Equal(4.5f, suelto.transform.position.x, 1);
 		Assert.Equal(2, Engine.Registro.Count(l => l == "load EmpacadoraCupcakes"));
 	}
 

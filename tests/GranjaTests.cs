@@ -10,10 +10,18 @@ public class GranjaTests
 		ControlPuntuacion.puntuacion = 0;
 		Juego.Abrir("Gamegranja");
 		Juego.Jugar("frames 2");
+		var banner = Juego.Uno<AnimacionNivelGranja>();
 		Assert.Contains("  Nivel3\n", Juego.Estado());
 		Assert.Contains("  InicioNivel\n", Juego.Estado());
 		Juego.Jugar("wait 4");
 		Assert.DoesNotContain("Nivel3", Juego.Estado());
+		Assert.DoesNotContain("InicioNivel", Juego.Estado());
+		// The next level shows its banner for 4 s too.
+		CtrlGeneralGranja.activarnivel = 3;
+		banner.gameObject.SetActive(true);
+		Juego.Jugar("wait 3");
+		Assert.Contains("  InicioNivel\n", Juego.Estado());
+		Juego.Jugar("wait 1.1");
 		Assert.DoesNotContain("InicioNivel", Juego.Estado());
 
 		NotificationCenter.DefaultCenter().PostNotification(Juego.Uno<ControlPuntuacion>(), "IncrementarPuntos", 10);
