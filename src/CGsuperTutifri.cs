@@ -176,6 +176,7 @@ public class CGsuperTutifri : MonoBehaviour {
 		menuCorazones[1].SetActive(true); 
 		menuCorazones[2].SetActive(true); 
 		valdesLlenados = 0;
+		activarTemporizadorChulito = false;
 		DesactivarGenerador();
 
 	}

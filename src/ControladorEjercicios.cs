@@ -138,9 +138,12 @@ public class ControladorEjercicios : MonoBehaviour
 				}
 				print("AUMENTAMOS LA PREGUNTA");
 			// Sprites and answer texts load only after the indices advance, so they show the next
-			// question.
-			cargarEjercicio();
-			cargarRespuesta();
+			// question; after the last exercise's last question there is none to load.
+			if(indiceEjercicio < ejercicioActual.Count)
+			{
+				cargarEjercicio();
+				cargarRespuesta();
+			}
 			}
 		
 			else

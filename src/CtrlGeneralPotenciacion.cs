@@ -102,14 +102,14 @@ public class CtrlGeneralPotenciacion : MonoBehaviour {
             contlinea3=contlinea3+1;
                     break;
         }
-        // Four correct boxes complete a row. The counter stays at 4 until Desactivarlineas clears
-        // it 0.3 s later.
-        if(contlinea1==4){
+        // Four correct boxes complete a row, counted on the box that completes it. The counter
+        // stays at 4 until Desactivarlineas clears it 0.3 s later.
+        if(obj==1 && contlinea1==4){
             Invoke("Desactivarlineas",.3f);
             AnimSierra.SetActive(true);
             ContGeneral=ContGeneral+1;
         }
-        if(contlinea2==4){
+        if(obj==2 && contlinea2==4){
             // The saw drops one unit for each row below the first, so it lines up with row 2 or
             // row 3.
             AnimSierra.transform.position = new Vector3(AnimSierra.transform.position.x ,AnimSierra.transform.position.y-1,AnimSierra.transform.position.z);
@@ -117,7 +117,7 @@ public class CtrlGeneralPotenciacion : MonoBehaviour {
             AnimSierra.SetActive(true);
             ContGeneral=ContGeneral+1;
         }
-        if(contlinea3==4){
+        if(obj==3 && contlinea3==4){
             AnimSierra.transform.position = new Vector3(AnimSierra.transform.position.x ,AnimSierra.transform.position.y-1,AnimSierra.transform.position.z);
             Invoke("Desactivarlineas",.3f);
             AnimSierra.SetActive(true);

@@ -61,6 +61,11 @@ public class MoverOPERAMATMULTI : MonoBehaviour {
 	void OnMouseUp(){
 		if(habilitadorMouse){
 			habilitadorMouse=false;
+			// A tile let go goes back to its start, so the box it sat in is free again.
+			if(scripCaja){
+				scripCaja.actualizarEstado(false);
+				scripCaja=null;
+			}
 			transform.position=posicionInicial;
 			
 		}
@@ -78,10 +83,11 @@ public class MoverOPERAMATMULTI : MonoBehaviour {
 		print ("colisionando");
 
 		if(other.tag=="cajaReceptora"){
-			scripCaja=other.gameObject.GetComponent<cajadatoOPERAMATMULTI>();
-			print ("ESTADO DENTRO DE LA CAJA "+scripCaja.estadoCaja);
+			cajadatoOPERAMATMULTI caja=other.gameObject.GetComponent<cajadatoOPERAMATMULTI>();
+			print ("ESTADO DENTRO DE LA CAJA "+caja.estadoCaja);
 			// Only a free box accepts a tile; an occupied box is ignored.
-			if(scripCaja.estadoCaja==false){
+			if(caja.estadoCaja==false){
+				scripCaja=caja;
 				acoplado=true;
 				scripCaja.actualizarEstado(true);
 				gameObject.transform.position= new Vector3(other.transform.position.x,other.transform.position.y,-2);
@@ -108,6 +114,7 @@ public class MoverOPERAMATMULTI : MonoBehaviour {
 		if(habilitadorMouse){
 			if(scripCaja){
 				scripCaja.actualizarEstado(false);
+				scripCaja=null;
 			}
 		}
 	}

@@ -94,9 +94,11 @@ public class ObjectValue2 : MonoBehaviour {
 			
         }
 		timmerA = Clock2.timmer;
-		// noMore keeps the timeout from counting a fail more than once per scene.
-		if(!noMore && timmerA > timeGoal){
+		// noMore keeps the timeout from counting a fail more than once per scene; an answered
+		// round (controller1 false) has no timeout.
+		if(!noMore && controller1 && timmerA > timeGoal){
             noMore = true;
+            controller1 = false;
             fallo2 = fallo1 + 1;
             PlayerPrefs.SetInt("Fail", fallo2);
             Feedback.PlayBadAnimation();

@@ -15,10 +15,9 @@ public class PasardeNivel : MonoBehaviour {
 	}
 	
     void OnTriggerEnter2D(Collider2D other){
-        // Counts every trigger entry, not only those tagged Respawn, so the level sent is the
-        // total number of entries so far.
-        datonivel=datonivel+1;
+        // Only entries tagged Respawn count, so the level sent is the number of those so far.
         if(other.gameObject.tag == "Respawn"){
+            datonivel=datonivel+1;
             NotificationCenter.DefaultCenter().PostNotification (this, "CtrlCambioNivel", datonivel);
         }
     }

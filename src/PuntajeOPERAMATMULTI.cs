@@ -16,8 +16,7 @@ public class PuntajeOPERAMATMULTI : MonoBehaviour
     void IncrementarPuntos(Notification notificacion)
     {
         int puntosRecibidos = (int)notificacion.data;
-        // A posted value of 1 adds 2 points.
-        puntuacion += puntosRecibidos + 1;
+        puntuacion += puntosRecibidos;
         ActualizarMarcador();
     }
     void ActualizarMarcador()

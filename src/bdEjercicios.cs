@@ -187,9 +187,7 @@ public class bdEjercicios : MonoBehaviour {
 
 		ejerciciosNo4.Add (new jercicioMini(3,"21 Caramelos","27 Caramelos","24 Caramelos","23 Caramelos",3));	
 		ejerciciosNo4.Add (new jercicioMini(3,"21 Caramelos","45 Caramelos","30 Caramelos","22 Caramelos",2));	
-		// Options 1 and 2 have the same text here; option 2 is the one marked correct, so a press
-		// on button 1 fails the check.
-		ejerciciosNo4.Add (new jercicioMini(3,"6 Caramelos","6 Caramelos","12 Caramelos","10 Caramelos",2));	
+		ejerciciosNo4.Add (new jercicioMini(3,"8 Caramelos","6 Caramelos","12 Caramelos","10 Caramelos",2));	
 
 		ejerciciosNo4.Add (new jercicioMini(4,"Cinco (5)","Seis (6)","Cuatro (4)","Ocho (8)",3));	
 		ejerciciosNo4.Add (new jercicioMini(4,"Nueve (9)","Diez  (10)","Doce (12)","Ocho (8)",1));	

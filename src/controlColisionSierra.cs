@@ -37,22 +37,19 @@ public class controlColisionSierra : MonoBehaviour {
 						if (collisionObject.tag == "COCO") 
 						{
 								// For a COCO the whole coconut, cocos[0], is hidden, and pieces 2
-								// and 3 are moved to its spot and pushed by (25.5, 25.5) before
-								// being shown; cocos needs at least four entries.
+								// and 3 are moved to its spot, shown and pushed by (25.5, 25.5);
+								// cocos needs at least four entries.
 								cocoTemporal = collisionObject.GetComponent<visualizadorCoco> (); 
 
 								cocoTemporal.cocos [0].SetActive (false);  
 
 								cocoTemporal.cocos [2].transform.position = cocoTemporal.cocos [0].transform.position;
 								cocoTemporal.cocos [3].transform.position = cocoTemporal.cocos [0].transform.position;
+								cocoTemporal.cocos [2].SetActive (true);  
+								cocoTemporal.cocos [3].SetActive (true);  
 								fuerzaCoco = new Vector2 (25.5f, 25.5f);
 								cocoTemporal.cocos [2].rigidbody2D.AddForce (fuerzaCoco); 
 								cocoTemporal.cocos [3].rigidbody2D.AddForce (fuerzaCoco); 
-
-				
-
-								cocoTemporal.cocos [2].SetActive (true);  
-								cocoTemporal.cocos [3].SetActive (true);  
 						} 
 				}
 		}

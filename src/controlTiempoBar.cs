@@ -41,8 +41,8 @@ public class controlTiempoBar : MonoBehaviour {
 
 				if(scalaActual>0){
 
-					// The last step can take the width just below 0 before the stop below applies.
-					scalaActual = sprite.transform.localScale.x -(deltaPorcion*Time.deltaTime);
+					// The last step stops the width at 0; the stop below applies on the next frame.
+					scalaActual = Mathf.Max(0, sprite.transform.localScale.x -(deltaPorcion*Time.deltaTime));
 
 					sprite.transform.localScale = new Vector3(scalaActual,sprite.transform.localScale.y,sprite.transform.localScale.z);
 				}

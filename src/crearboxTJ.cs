@@ -27,11 +27,9 @@ public class crearboxTJ : MonoBehaviour {
 			crear = false; 
 			// Six units closer on z places the copy in front of the box.
 			Vector3 posicioncuadro = new Vector3 (transform.position.x, transform.position.y, transform.position.z - 6);
-			Instantiate(cuadro, posicioncuadro, transform.rotation);
-			// These lines act on the cuadro reference, not on the instance returned by
-			// Instantiate.
-			cuadro.transform.position = posinicial1; 
-			cuadroScript = cuadro.GetComponent<MoverResultadoTetris>();
+			GameObject nuevo = (GameObject)Instantiate(cuadro, posicioncuadro, transform.rotation);
+			nuevo.transform.position = posinicial1; 
+			cuadroScript = nuevo.GetComponent<MoverResultadoTetris>();
 			cuadroScript.habilitadorMouse = true; 
 			cuadroScript.collider2D.enabled = false; 
 		}

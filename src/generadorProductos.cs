@@ -118,14 +118,13 @@ public class generadorProductos : MonoBehaviour {
 			ObjetoGenerar = ObjetoGenerarNivel6;
 			}
 			
-			// Length minus one; the integer Range excludes it, so with 4 prefabs only 0 to 2 are
-			// picked.
+			// Length minus one, the last index.
 			num_Buckets = ObjetoGenerar.Length - 1; 
 													
 			float numeroAleatorioRedondeado = Mathf.Round( Random.Range (0, num_Buckets*100)/100); 			
 
-				// With integer division, Range(0,300)/100 gives 0, 1 or 2 before rounding.
-				objetoGenerado = ObjetoGenerar[Mathf.RoundToInt((Random.Range(0,num_Buckets*100)/100))]; 
+				// With integer division, Range(0,400)/100 gives 0 to 3 before rounding.
+				objetoGenerado = ObjetoGenerar[Mathf.RoundToInt((Random.Range(0,(num_Buckets+1)*100)/100))]; 
 				Transform objCreado = Instantiate(objetoGenerado, pos, rot) as Transform;
 
 			// The list keeps destroyed entries; nothing removes them.

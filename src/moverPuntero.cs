@@ -26,10 +26,11 @@ public class moverPuntero : MonoBehaviour {
 			
 			// Converts world x into ruler centimetres, taking -8.0351 as the zero mark and 1.041
 			// units per centimetre, rounded to one decimal.
-			punteroEnLaRegla = Mathf.Round((((cordenadasMouse.x - (-8.0351f)) / 1.041f)*10))/10;
-			// The pointer only moves while the reading stays between -0.4 and 16, which keeps it
-			// on the ruler.
-			if (punteroEnLaRegla > -0.4 & punteroEnLaRegla < 16) {
+			double lectura = Mathf.Round((((cordenadasMouse.x - (-8.0351f)) / 1.041f)*10))/10;
+			// The pointer only moves, and its reading is only kept, while the reading stays
+			// between -0.4 and 16, which keeps it on the ruler.
+			if (lectura > -0.4 & lectura < 16) {
+				punteroEnLaRegla = lectura;
 				rigidbody2D.MovePosition (nuevasCordenadasFicha);
 			}
 		} //if activarMovimiento

@@ -30,7 +30,7 @@ public class OperamatReglaTests
 		Nuevo();
 		Llenar(1);
 		Assert.Equal("10", Texto("Marcador"));
-		Assert.Equal("2", Texto("Aciertos"));
+		Assert.Equal("1", Texto("Aciertos"));
 		Juego.Jugar("wait 4.1");
 		Assert.True(Juego.Visible("Nivel2"));
 		Assert.False(Juego.Visible("Nivel1"));
@@ -43,6 +43,11 @@ public class OperamatReglaTests
 		Assert.Equal("10", Texto("Marcador"));
 		Juego.Arrastrar(ficha.gameObject, GameObject.Find("Numero5"));
 		Assert.Equal(GameObject.Find("Numero3").transform.position.x, ficha.transform.position.x, 3);
+		// A wrong tile clicked in its box goes back and frees the box.
+		Juego.Arrastrar(GameObject.Find("Numero3"), caja);
+		var otra = Object.FindObjectsOfType<MoverOPERAMATMULTI>().Single(f => f != ficha && f.numeroElemento == 3);
+		Juego.Clic(otra.gameObject);
+		Assert.Equal(GameObject.Find("Numero3").transform.position.x, otra.transform.position.x, 3);
 		Llenar(2);
 		Assert.Equal("20", Texto("Marcador"));
 	}
@@ -67,13 +72,20 @@ public class OperamatReglaTests
 
 	static float Pedido() { return float.Parse(Texto("Centimetros"), System.Globalization.CultureInfo.InvariantCulture); }
 
-	static void Medir(float cm)
+	/// <summary>Drags the pointer to CM (then on to DESPUES, if given), lets it go and presses the check.</summary>
+	static void Medir(float cm, float despues = float.NaN)
 	{
 		var puntero = GameObject.Find("Puntero");
 		var a = Juego.Pantalla(puntero);
 		var b = Camera.main.WorldToScreenPoint(new Vector3(cm * 1.041f - 8.0351f, puntero.transform.position.y, 0));
 		string P(Vector3 v) => v.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + v.y.ToString(System.Globalization.CultureInfo.InvariantCulture);
-		Juego.Jugar("press " + P(a) + "\nmove " + P(b) + "\nframes 2\nrelease " + P(b) + "\nclickon BotonRegla\nframes 2");
+		string arrastre = "press " + P(a) + "\nmove " + P(b) + "\nframes 2\n";
+		if (!float.IsNaN(despues))
+		{
+			b = Camera.main.WorldToScreenPoint(new Vector3(despues * 1.041f - 8.0351f, puntero.transform.position.y, 0));
+			arrastre += "move " + P(b) + "\nframes 2\n";
+		}
+		Juego.Jugar(arrastre + "release " + P(b) + "\nclickon BotonRegla\nframes 2");
 	}
 
 	[Fact]
@@ -91,6 +103,11 @@ public class OperamatReglaTests
 		Medir(otro + 0.2f > 14.9f ? otro - 0.2f : otro + 0.2f);
 		Assert.False(Juego.Visible("Corazon1"));
 		Medir(otro);
+		Assert.True(Juego.Visible("Corazon2"));
+		// Dragged on past the end of the ruler, the pointer stays at its last place, and that is read.
+		float puntos = generarNumeroRegla.valorPuntaje;
+		Medir(Pedido(), 17);
+		Assert.True(generarNumeroRegla.valorPuntaje > puntos);
 		Assert.True(Juego.Visible("Corazon2"));
 	}
 

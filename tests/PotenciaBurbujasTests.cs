@@ -31,10 +31,17 @@ public class PotenciaBurbujasTests
 		Assert.True(Juego.Visible("X"));
 		Assert.Equal(antes, pieza.transform.position);
 		for (int e = 2; e <= 4; e++) Poner(1, 3, e);
+		// A box of another row filled while the full row is being cut counts that row once.
+		Poner(1, 2, 1);
 		Assert.True(Juego.Visible("AnimSierra"));
 		Juego.Jugar("wait 0.4");
 		Assert.False(Juego.Visible("Nivel1/Linea3"));
-		for (int fila = 2; fila >= 1; fila--) for (int e = 1; e <= 4; e++) Poner(1, fila, e);
+		for (int e = 2; e <= 4; e++) Poner(1, 2, e);
+		Juego.Jugar("wait 0.4");
+		Assert.True(Juego.Visible("Sostenercuadros"));
+		// A piece carried over the level trigger is not a level passed.
+		Juego.Arrastrar(GameObject.Find("Nivel1/Resultado2_1"), GameObject.Find("PasardeNivel"));
+		for (int e = 1; e <= 4; e++) Poner(1, 1, e);
 		Juego.Jugar("wait 2");
 		Assert.True(Juego.Visible("Nivel2"));
 		Assert.True(Juego.Visible("imgnexlevel"));

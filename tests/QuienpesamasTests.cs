@@ -25,11 +25,14 @@ public class QuienpesamasTests
 		Assert.True(Juego.Registro("load Mini2"));
 		Assert.True(Juego.Registro("load GameQuienpesamas"));
 		Assert.Equal(2, Objetos().Length);
+		// An answer just before the clock's end is the round's only result.
+		Juego.Jugar("wait 14.5");
 		Elegir(true);
 		Assert.Equal(1, PlayerPrefs.GetInt("Score"));
 		Assert.Contains("Marcador text=\"10\"", Juego.Estado());
 		Juego.Jugar("wait 1.6");
 		Assert.Equal(1, PlayerPrefs.GetInt("RondaN"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Fail"));
 		Assert.Equal(2f, PlayerPrefs.GetFloat("ClockVel"));
 		Assert.Equal(2, Engine.Registro.Count(l => l == "load GameQuienpesamas"));
 		Assert.Equal("1", GameObject.Find("Aciertos").GetComponent<UILabel>().text);

@@ -78,6 +78,17 @@ public class RotaTutifriTests
 		Assert.Fail("no product of " + categoria);
 	}
 
+	/// <summary>Drops the first product that comes into the other container of the level.</summary>
+	static void Errar(int nivel)
+	{
+		for (int i = 0; i < 400; i++)
+		{
+			var p = Object.FindObjectsOfType<moverProducto>().FirstOrDefault(m => m.transform.position.y > -1);
+			if (p != null) { Llevar(p.tag, "Nivel" + nivel + "/Recipiente" + (p.tag == "Frutas" ? "Verduras" : "Frutas")); return; }
+			Juego.Jugar("frames 5");
+		}
+	}
+
 	[Fact]
 	public void J28_cada_producto_en_su_recipiente_suma_30_y_llenar_el_nivel_pasa_al_siguiente()
 	{
@@ -109,5 +120,18 @@ public class RotaTutifriTests
 		Assert.Equal("", Texto("Puntaje"));
 		Juego.Jugar("wait 31");
 		Assert.True(Juego.Visible("MenuPuntaje"));
+	}
+
+	[Fact]
+	public void J28_el_ultimo_corazon_perdido_justo_tras_cambiar_de_nivel_acaba_el_juego()
+	{
+		NuevoTutifri();
+		for (int i = 0; i < 8; i++) Errar(1);
+		foreach (string c in new[] { "Frutas", "Frutas", "Verduras", "Verduras" }) Llevar(c, "Nivel1/Recipiente" + c);
+		Assert.True(Juego.Visible("Nivel2"));
+		Errar(2);
+		Assert.True(Juego.Visible("MenuPuntaje"));
+		Juego.Jugar("wait 4");
+		Assert.DoesNotContain(Engine.Registro, l => l.StartsWith("error"));
 	}
 }

@@ -121,6 +121,15 @@ public class TapEjerciciosTests
 		Assert.True(Juego.Visible("MenuSiguienteEjercicio"));
 		Juego.Jugar("clickon Cerrar\nframes 1");
 		Assert.False(Juego.Visible("MenuElegirEjercicio"));
+
+		// The last exercise's last right answer finishes it too.
+		var lista = Juego.Uno<bdEjercicios>().ejerciciosNo1;
+		Juego.Jugar(string.Concat(Enumerable.Repeat("clickon Siguiente\n", 9)) + "frames 1");
+		Assert.Equal("10", Texto("PreguntaActual"));
+		for (int i = 30; i < 33; i++) Juego.Jugar("clickon Respuesta" + lista[i].Rcorrecta);
+		Juego.Jugar("frames 1");
+		Assert.True(Juego.Visible("MenuElegirEjercicio"));
+		Assert.DoesNotContain(Engine.Registro, l => l.Contains("ControladorEjercicios"));
 	}
 
 	[Fact]
@@ -137,5 +146,11 @@ public class TapEjerciciosTests
 			Juego.Jugar("clickon Respuesta" + lista[3].Rcorrecta);
 			Assert.Equal("Pregunta 2", Texto("PreguntaGeneral"));
 		}
+		// Each question shows four different answers (fourth grade, exercise 3, question 3).
+		Juego.Abrir("ejerciciosCuarto");
+		Juego.Jugar("frames 2\nclickon Siguiente\nclickon Siguiente\nclickon Respuesta3\nclickon Respuesta2\nframes 1");
+		Assert.Equal("Ejercicio 3", Texto("EjercicioGeneral"));
+		Assert.Equal("Pregunta 3", Texto("PreguntaGeneral"));
+		Assert.Equal(4, Enumerable.Range(1, 4).Select(i => Texto("Respuesta" + i)).Distinct().Count());
 	}
 }

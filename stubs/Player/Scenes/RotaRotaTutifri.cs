@@ -175,10 +175,10 @@ namespace Player
 				p.AddComponent<moverProducto>().categoriaProducto = i;
 				productos[i] = p.transform;
 			}
-			// Each level's products: its categories, and one more that the generator never picks (it draws from all but the last).
+			// Each level's products: its categories.
 			for (int n = 0; n < 6; n++)
 			{
-				var lista = new Transform[RecipientesPorNivel[n] + 1];
+				var lista = new Transform[RecipientesPorNivel[n]];
 				for (int i = 0; i < lista.Length; i++) lista[i] = productos[i % 6];
 				typeof(generadorProductos).GetField("ObjetoGenerarNivel" + (n + 1)).SetValue(generador, lista);
 			}
