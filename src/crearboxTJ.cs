@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Clicking spawns a copy of cuadro in front of this box, one per press.
+/// Clicking spawns a copy of cuadro on this box, one per press.
 /// </summary>
 public class crearboxTJ : MonoBehaviour {
 	public GameObject cuadro; 
@@ -25,7 +25,7 @@ public class crearboxTJ : MonoBehaviour {
 		// Blocks further spawns until the mouse is released.
 		if (crear) {
 			crear = false; 
-			// Six units closer on z places the copy in front of the box.
+			// The copy is made six units closer on z, then set on this box.
 			Vector3 posicioncuadro = new Vector3 (transform.position.x, transform.position.y, transform.position.z - 6);
 			GameObject nuevo = (GameObject)Instantiate(cuadro, posicioncuadro, transform.rotation);
 			nuevo.transform.position = posinicial1; 
