@@ -78,17 +78,6 @@ public class RotaTutifriTests
 		Assert.Fail("no product of " + categoria);
 	}
 
-	/// <summary>Drops the first product that comes into the other container of the level.</summary>
-	static void Errar(int nivel)
-	{
-		for (int i = 0; i < 400; i++)
-		{
-			var p = Object.FindObjectsOfType<moverProducto>().FirstOrDefault(m => m.transform.position.y > -1);
-			if (p != null) { Llevar(p.tag, "Nivel" + nivel + "/Recipiente" + (p.tag == "Frutas" ? "Verduras" : "Frutas")); return; }
-			Juego.Jugar("frames 5");
-		}
-	}
-
 	[Fact]
 	public void J28_cada_producto_en_su_recipiente_suma_30_y_llenar_el_nivel_pasa_al_siguiente()
 	{
@@ -126,10 +115,21 @@ public class RotaTutifriTests
 	public void J28_el_ultimo_corazon_perdido_justo_tras_cambiar_de_nivel_acaba_el_juego()
 	{
 		NuevoTutifri();
-		for (int i = 0; i < 8; i++) Errar(1);
-		foreach (string c in new[] { "Frutas", "Frutas", "Verduras", "Verduras" }) Llevar(c, "Nivel1/Recipiente" + c);
+		// Eight wrong products (two hearts and two misses), then the last right one changes the level.
+		int errores = 0, frutas = 0, verduras = 0;
+		for (int i = 0; i < 400 && verduras < 2; i++)
+		{
+			var p = Object.FindObjectsOfType<moverProducto>().FirstOrDefault(m => m.transform.position.y > -1);
+			bool fruta = p != null && p.tag == "Frutas", falta = fruta ? frutas < 2 : verduras < 1 || errores == 8 && frutas == 2;
+			if (p == null || !falta && errores == 8) { Juego.Jugar("frames 5"); continue; }
+			Llevar(p.tag, "Nivel1/Recipiente" + (falta == fruta ? "Frutas" : "Verduras"));
+			if (!falta) errores++; else if (fruta) frutas++; else verduras++;
+		}
 		Assert.True(Juego.Visible("Nivel2"));
-		Errar(2);
+		Juego.Jugar("frames 1");
+		moverProducto q = null;
+		for (int i = 0; i < 100 && q == null; i++, Juego.Jugar("frames 5")) q = Object.FindObjectsOfType<moverProducto>().FirstOrDefault();
+		Llevar(q.tag, "Nivel2/Recipiente" + (q.tag == "Frutas" ? "Verduras" : "Frutas"));
 		Assert.True(Juego.Visible("MenuPuntaje"));
 		Juego.Jugar("wait 4");
 		Assert.DoesNotContain(Engine.Registro, l => l.StartsWith("error"));
