@@ -179,7 +179,7 @@ namespace Player
 			for (int n = 0; n < 6; n++)
 			{
 				var lista = new Transform[RecipientesPorNivel[n]];
-				for (int i = 0; i < lista.Length; i++) lista[i] = productos[i % 6];
+				for (int i = 0; i < lista.Length; i++) lista[i] = productos[i];
 				typeof(generadorProductos).GetField("ObjetoGenerarNivel" + (n + 1)).SetValue(generador, lista);
 			}
 			generador.ObjetoGenerar = generador.ObjetoGenerarNivel1;
